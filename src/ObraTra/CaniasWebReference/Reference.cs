@@ -272,6 +272,48 @@ namespace ObraTra.CaniasWebReference {
     }
     
     /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.ServiceContractAttribute(Namespace="http://webservice.ias.com", ConfigurationName="CaniasWebReference.CaniasWebService")]
+    public interface CaniasWebService {
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [global::System.ServiceModel.XmlSerializerFormatAttribute(Style=global::System.ServiceModel.OperationFormatStyle.Rpc, SupportFaults=true, Use=global::System.ServiceModel.OperationFormatUse.Encoded)]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="loginReturn")]
+        LoginResponse login(string Client, string Language, string DBServer, string DBName, string ApplicationServer, string Username, string Password, bool Encrypted, bool Compression, string LCheck, string VKey);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="loginReturn")]
+        global::System.Threading.Tasks.Task<LoginResponse> loginAsync(string Client, string Language, string DBServer, string DBName, string ApplicationServer, string Username, string Password, bool Encrypted, bool Compression, string LCheck, string VKey);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [global::System.ServiceModel.XmlSerializerFormatAttribute(Style=global::System.ServiceModel.OperationFormatStyle.Rpc, SupportFaults=true, Use=global::System.ServiceModel.OperationFormatUse.Encoded)]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="logoutReturn")]
+        bool logout(string SessionId);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="logoutReturn")]
+        global::System.Threading.Tasks.Task<bool> logoutAsync(string SessionId);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [global::System.ServiceModel.XmlSerializerFormatAttribute(Style=global::System.ServiceModel.OperationFormatStyle.Rpc, SupportFaults=true, Use=global::System.ServiceModel.OperationFormatUse.Encoded)]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="callServiceReturn")]
+        CaniasResponse callService(string SessionId, string SecurityKey, string ServiceId, string Parameters, bool Compressed, bool Permanent, string ExtraVariables, int RequestId);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="callServiceReturn")]
+        global::System.Threading.Tasks.Task<CaniasResponse> callServiceAsync(string SessionId, string SecurityKey, string ServiceId, string Parameters, bool Compressed, bool Permanent, string ExtraVariables, int RequestId);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [global::System.ServiceModel.XmlSerializerFormatAttribute(Style=global::System.ServiceModel.OperationFormatStyle.Rpc, SupportFaults=true, Use=global::System.ServiceModel.OperationFormatUse.Encoded)]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="listServicesReturn")]
+        string[] listServices(string SessionId);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [return: global::System.ServiceModel.MessageParameterAttribute(Name="listServicesReturn")]
+        global::System.Threading.Tasks.Task<string[]> listServicesAsync(string SessionId);
+    }
+    
+    /// <remarks/>
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class CaniasWebServiceClient : global::System.ServiceModel.ClientBase<CaniasWebService>, CaniasWebService {
