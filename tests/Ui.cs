@@ -26,7 +26,7 @@ namespace ZaltaLix.Tests
                 erp = new ErpSunucu("http://127.0.0.1:8731/CaniasWebService/", Path.Combine(klasor, "veri.json"), Path.Combine(klasor, "giden"));
                 erp.Baslat();
             }
-            erp.Veri = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(klasor, "veri.json")));
+            erp.VeriYukle(Path.Combine(klasor, "veri.json"));
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Mesajlar.Clear();
             Cevaplar.Clear();

@@ -26,7 +26,7 @@ namespace CaniasErp
 
         public ErpSunucu(string adres, string veriDosyasi, string gidenKutusu)
         {
-            Veri = JObject.Parse(File.ReadAllText(veriDosyasi));
+            VeriYukle(veriDosyasi);
             GidenKutusu = gidenKutusu;
             dinleyici.Prefixes.Add(adres.EndsWith("/") ? adres : adres + "/");
         }
@@ -151,9 +151,5 @@ namespace CaniasErp
             return Tablo(new[] { satir });
         }
 
-        public static readonly Dictionary<string, Func<ErpSunucu, string, string[], string>> Eylemler = new Dictionary<string, Func<ErpSunucu, string, string[], string>>
-        {
-            ["GETLOGIN"] = (s, kul, a) => Mesaj("", "KULLANICI", kul, "ADSOYAD", (string)s.Veri["kullanicilar"].First(k => (string)k["kullanici"] == kul)["ad"]),
-        };
     }
 }
