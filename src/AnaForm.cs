@@ -59,6 +59,7 @@ namespace ZaltaLix
             panel2.Controls.Clear();
             childForm.TopLevel = false;
             childForm.FormBorderStyle = FormBorderStyle.None;
+            childForm.Dock = DockStyle.Fill;
             panel2.Controls.Add(childForm);
             childForm.Show();
         }

@@ -13,7 +13,6 @@ namespace ZaltaLix
         {
             Text = "Ana Sayfa";
             BackColor = Color.White;
-            Dock = DockStyle.Fill;
             HosgeldinLbl = new Label
             {
                 Text = "Hoş Geldiniz, " + kullanici,

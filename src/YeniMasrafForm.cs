@@ -133,21 +133,21 @@ namespace ZaltaLix
 
         private async void KaydetBtn_Click(object sender, EventArgs e)
         {
+            // Every row must have Tip, Aciklama and Tutar filled; the first incomplete row
+            // stops the save before anything is sent.
+            foreach (DataGridViewRow Grow in GridMasraf.Rows)
+            {
+                bool TipDolu = Grow.Cells["Tip"].Value != null && !string.IsNullOrWhiteSpace(Grow.Cells["Tip"].Value.ToString().Trim());
+                bool AciklamaDolu = Grow.Cells["Aciklama"].Value != null && !string.IsNullOrWhiteSpace(Grow.Cells["Aciklama"].Value.ToString().Trim());
+                bool TutarDolu = Grow.Cells["Tutar"].Value != null && !string.IsNullOrWhiteSpace(Grow.Cells["Tutar"].Value.ToString().Trim());
+                if (TipDolu == false || AciklamaDolu == false || TutarDolu == false)
+                {
+                    CustomMessageBox.Show("Lütfen Zorunlu Alanları Doldurunuz");
+                    return;
+                }
+            }
             try
             {
-                // Every row must have Tip, Aciklama and Tutar filled; the first incomplete row
-                // stops the save before anything is sent.
-                foreach (DataGridViewRow Grow in GridMasraf.Rows)
-                {
-                    bool TipDolu = Grow.Cells["Tip"].Value != null && !string.IsNullOrWhiteSpace(Grow.Cells["Tip"].Value.ToString().Trim());
-                    bool AciklamaDolu = Grow.Cells["Aciklama"].Value != null && !string.IsNullOrWhiteSpace(Grow.Cells["Aciklama"].Value.ToString().Trim());
-                    bool TutarDolu = Grow.Cells["Tutar"].Value != null && !string.IsNullOrWhiteSpace(Grow.Cells["Tutar"].Value.ToString().Trim());
-                    if (TipDolu == false || AciklamaDolu == false || TutarDolu == false)
-                    {
-                        CustomMessageBox.Show("Lütfen Zorunlu Alanları Doldurunuz");
-                        return;
-                    }
-                }
                 loading.TopMost = true;
                 loading.Show();
                 string tablo = GetGridViewXml();

@@ -36,10 +36,10 @@ namespace CaniasErp
             return satir;
         }
 
-        /// <summary>A criterion of the screens' searches: '%' matches any text, case is ignored.</summary>
+        /// <summary>A criterion of the screens' searches: '%' matches any text, case is ignored (Turkish casing).</summary>
         private static bool Benzer(string deger, string kriter)
         {
-            return Regex.IsMatch(deger ?? "", "^" + Regex.Escape(kriter).Replace("%", ".*") + "$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return Regex.IsMatch((deger ?? "").ToUpper(Tr), "^" + Regex.Escape(kriter.ToUpper(Tr)).Replace("%", ".*") + "$", RegexOptions.Singleline);
         }
 
         private static DateTime Tarih(string metin)
@@ -48,7 +48,7 @@ namespace CaniasErp
         }
 
         /// <summary>Turns a table sent with '&lt;' as '$' and '&gt;' as '%' back into XML.</summary>
-        private static XElement Tablo(string paket)
+        private static XElement Paket(string paket)
         {
             return XElement.Parse(paket.Replace("$", "<").Replace("%", ">"));
         }
@@ -84,6 +84,77 @@ namespace CaniasErp
                 .OrderByDescending(e => Tarih((string)e["_bitis"]))
                 .Select(e => new JObject { ["ARIZATIPI"] = e["ARIZATIPI"], ["ARIZANO"] = e["ARIZANO"], ["BITISTARIHI"] = e["_bitis"], ["CIHAZ"] = e["CIHAZ"],
                     ["ACIKLAMA"] = e["ACIKLAMA"], ["COZUM"] = e["_cozum"] ?? "", ["TEKNISYEN"] = e["TEKNISYEN"] }))),
+            ["GETNEWWORK"] = (s, kul, a) =>
+            {
+                JObject satir = new JObject { ["RSMSJ"] = "" };
+                foreach (JProperty p in ((JObject)s.Veri["yeniIsListeleri"]).Properties()) satir[p.Name] = p.Value;
+                satir["UZERINEALAN"] = string.Join("#", s.Veri["kullanicilar"].Select(k => k["kullanici"] + "-" + k["ad"]));
+                return Tablo(new[] { satir });
+            },
+
+            ["GETCUSTOMER"] = (s, kul, a) =>
+            {
+                string[] k = a[1].Split('@');
+                return Tablo(s.Veri["musteriler"].Cast<JObject>().Where(m => Benzer((string)m["MUSTERIKODU"], k[0]) && Benzer((string)m["MUSTERIADI"], k[1]))
+                    .Select(m =>
+                    {
+                        JObject satir = new JObject { ["RSMSJ"] = "" };
+                        satir.Merge(Satir(m, "MUSTERIKODU", "MUSTERIADI", "ADRES", "TELEFON"));
+                        return satir;
+                    }));
+            },
+
+            ["GETCUSTOMERRES"] = (s, kul, a) => Tablo(s.Veri["musteriler"].Where(m => (string)m["MUSTERIKODU"] == a[1]).SelectMany(m => m["_yetkililer"])
+                .Select(y => new JObject { ["RSMSJ"] = "", ["YETKILI"] = y["KOD"] + "-" + y["AD"] })),
+
+            ["SETNEWWORK"] = (s, kul, a) =>
+            {
+                JObject musteri = s.Veri["musteriler"].Cast<JObject>().FirstOrDefault(m => (string)m["MUSTERIKODU"] == a[4]);
+                JToken yetkili = musteri?["_yetkililer"].FirstOrDefault(y => (string)y["KOD"] == a[5]);
+                string teknisyen = a[2].Split('-')[0];
+                if (yetkili == null || !s.Veri["kullanicilar"].Any(k => (string)k["kullanici"] == teknisyen))
+                    return Mesaj("Servis kaydı oluşturulamadı: müşteri, yetkili veya üzerine alan bulunamadı.");
+                string no = DateTime.Today.Year + "-" + ((int)s.Veri["sonArizaNo"] + 1).ToString("0000");
+                s.Veri["sonArizaNo"] = (int)s.Veri["sonArizaNo"] + 1;
+                ((JArray)s.Veri["isler"]).Add(new JObject
+                {
+                    ["YETKILI"] = yetkili["AD"], ["GENDER"] = yetkili["GENDER"], ["TELEFON"] = yetkili["TELEFON"], ["EMAIL"] = yetkili["EMAIL"], ["UNVAN"] = yetkili["UNVAN"],
+                    ["DURUM"] = "AÇIK", ["ARIZATIPI"] = a[1], ["ARIZANO"] = no, ["DISPLAY"] = "1", ["ACIKLAMA"] = a[3], ["HMOBILE"] = yetkili["TELEFON"],
+                    ["MUSTERI"] = musteri["MUSTERIADI"], ["ADRES"] = musteri["ADRES"], ["MUSTERITEL"] = musteri["TELEFON"], ["STEXT"] = a[6] + "/" + a[7] + "/" + a[8],
+                    ["CIHAZ"] = "", ["ACILISTARIHI"] = DateTime.Today.ToString("dd.MM.yyyy", Tr), ["TEKNISYEN"] = teknisyen, ["MUSTERIKODU"] = a[4], ["YOLACIKIS"] = YolaCikilmadi
+                });
+                return Mesaj("Servis kaydı oluşturuldu: " + a[1] + " " + no, "ARIZANO", no);
+            },
+
+            ["GETMASRAFLIST"] = (s, kul, a) => s.MasrafListesi(a[1]),
+
+            ["GETMASRAFDETAY"] = (s, kul, a) => Tablo(s.Masraflar.Where(m => (string)m["FORMNO"] == a[1]).SelectMany(m => m["_satirlar"]).Cast<JObject>()),
+
+            ["DELETEMASRAF"] = (s, kul, a) =>
+            {
+                s.Masraflar.Where(m => (string)m["FORMNO"] == a[1]).ToList().ForEach(m => m.Remove());
+                return s.MasrafListesi(kul);
+            },
+
+            ["GETMASRAF"] = (s, kul, a) => Mesaj("", "MASRAF", string.Join("#", s.Veri["masrafTipleri"])),
+
+            ["SETMASRAF"] = (s, kul, a) =>
+            {
+                List<JObject> satirlar = Paket(string.Join("#", a.Skip(1))).Elements()
+                    .Select(m => new JObject(m.Elements().Select(e => new JProperty(e.Name.LocalName, e.Value)))).ToList();
+                if (satirlar.Count == 0) return Mesaj("Masraf formunda satır yok.");
+                string no = "MSR-" + ((int)s.Veri["sonMasrafNo"] + 1).ToString("0000");
+                s.Veri["sonMasrafNo"] = (int)s.Veri["sonMasrafNo"] + 1;
+                decimal toplam = satirlar.Sum(r => decimal.TryParse((string)r["Tutar"], NumberStyles.Number, Tr, out decimal t) ? t : 0);
+                ((JArray)s.Veri["masraflar"]).Insert(0, new JObject { ["DURUM"] = "AÇIK", ["FORMNO"] = no, ["TARIH"] = DateTime.Today.ToString("dd.MM.yyyy", Tr),
+                    ["TOPLAM"] = toplam.ToString("N2", Tr), ["_kullanici"] = kul, ["_satirlar"] = new JArray(satirlar) });
+                return Mesaj("Masraf formu kaydedildi: " + no);
+            },
         };
+
+        private IEnumerable<JObject> Masraflar => Veri["masraflar"].Cast<JObject>();
+
+        private string MasrafListesi(string kullanici) =>
+            Tablo(Masraflar.Where(m => (string)m["_kullanici"] == kullanici).Select(m => Satir(m, "DURUM", "FORMNO", "TARIH", "TOPLAM")));
     }
 }
