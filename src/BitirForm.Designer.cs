@@ -240,7 +240,7 @@ namespace ZaltaLix
             // DetayliTxt
             // 
             this.DetayliTxt.Font = new System.Drawing.Font("Segoe UI", 14.25F, System.Drawing.FontStyle.Bold);
-            this.DetayliTxt.Location = new System.Drawing.Point(646, 104);
+            this.DetayliTxt.Location = new System.Drawing.Point(20, 104);
             this.DetayliTxt.Name = "DetayliTxt";
             this.DetayliTxt.Size = new System.Drawing.Size(610, 74);
             this.DetayliTxt.TabIndex = 111;
@@ -271,7 +271,7 @@ namespace ZaltaLix
             // CozumTxt
             // 
             this.CozumTxt.Font = new System.Drawing.Font("Segoe UI", 14.25F, System.Drawing.FontStyle.Bold);
-            this.CozumTxt.Location = new System.Drawing.Point(20, 104);
+            this.CozumTxt.Location = new System.Drawing.Point(646, 104);
             this.CozumTxt.Name = "CozumTxt";
             this.CozumTxt.Size = new System.Drawing.Size(610, 74);
             this.CozumTxt.TabIndex = 112;

@@ -415,6 +415,12 @@ namespace ZaltaLix
                 // This runs even when the call fails, so the loading window never stays open.
                 loading.Hide();
                 FirmaGorevliUnvanTxt.Text = "Biyomedikal Cihaz Teknikeri";
+                SetPlaceholder(FirmaGorevliTxt, "Adı Soyadı");
+                SetPlaceholder(FirmaGorevliUnvanTxt, "Ünvanı");
+                SetPlaceholder(KurumGorevliTxt, "Adı Soyadı");
+                SetPlaceholder(KurumGorevliUnvanTxt, "Ünvanı");
+                SetPlaceholder(KurumYetkiliTxt, "Adı Soyadı");
+                SetPlaceholder(KurumYetkiliUnvanTxt, "Ünvanı");
             }
 
         }

@@ -57,10 +57,23 @@ namespace ZaltaLix.Tests
             DateTime son = DateTime.Now.AddMilliseconds(ms);
             while (!kosul())
             {
-                if (DateTime.Now > son) throw new TimeoutException("Beklenen durum gelmedi. Mesajlar: " + string.Join(" | ", Mesajlar));
+                if (DateTime.Now > son) throw new TimeoutException("Beklenen durum gelmedi. Mesajlar: " + string.Join(" | ", Mesajlar)
+                    + " Açık formlar: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : "(gizli)"))));
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        /// <summary>Runs the action and gives the text of the PDF that the program writes to the temp folder to open it.</summary>
+        public static string YeniPdf(Action eylem)
+        {
+            string[] onceki = Directory.GetFiles(Path.GetTempPath(), "*.pdf");
+            eylem();
+            string pdf = null;
+            Bekle(() => (pdf = Directory.GetFiles(Path.GetTempPath(), "*.pdf").Except(onceki).FirstOrDefault()) != null);
+            Bekle(() => { try { using (File.OpenRead(pdf)) return new FileInfo(pdf).Length > 0; } catch (IOException) { return false; } });
+            using (UglyToad.PdfPig.PdfDocument belge = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                return string.Join("\n", belge.GetPages().Select(s => string.Join(" ", s.GetWords().Select(w => w.Text))));
         }
 
         public static T Form<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();

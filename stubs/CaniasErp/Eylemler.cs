@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net.Mail;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
@@ -84,6 +85,95 @@ namespace CaniasErp
                 .OrderByDescending(e => Tarih((string)e["_bitis"]))
                 .Select(e => new JObject { ["ARIZATIPI"] = e["ARIZATIPI"], ["ARIZANO"] = e["ARIZANO"], ["BITISTARIHI"] = e["_bitis"], ["CIHAZ"] = e["CIHAZ"],
                     ["ACIKLAMA"] = e["ACIKLAMA"], ["COZUM"] = e["_cozum"] ?? "", ["TEKNISYEN"] = e["TEKNISYEN"] }))),
+            ["GETLISTWORKS"] = IsEylemi((s, j, a) => Tablo((j["_satirlar"] ?? new JArray("")).Select(m => new JObject { ["RSMSJ"] = m }))),
+
+            ["GETSERIALLIST"] = IsEylemi((s, j, a) => Tablo(s.Seriler(j).Select(r => Satir(r, "SERINO", "RSMSJ", "MALZEME", "MALZEMEACK", "KUNYE")))),
+
+            ["GETURUNLISTE"] = (s, kul, a) => Mesaj("", "SERVISTIPI", string.Join("#", s.Veri["urunListeleri"]["servisTipi"]),
+                "SORUNKAYNAGI", string.Join("#", ((JObject)s.Veri["urunListeleri"]["sorunKaynagi"]).Properties().Select(p => p.Name)),
+                "COZUMTIPI", string.Join("#", s.Veri["urunListeleri"]["cozumTipi"])),
+
+            ["GETSORUNDETAY"] = (s, kul, a) => Mesaj("", "SORUNDETAY", string.Join("#",
+                ((JObject)s.Veri["urunListeleri"]["sorunKaynagi"]).Properties().Where(p => p.Name.Split('-')[0] == a[1]).SelectMany(p => p.Value))),
+
+            ["GETSERIALMATERIAL"] = IsEylemi((s, j, a) =>
+            {
+                string[] k = a[3].Split('@');
+                return Tablo(s.Seriler(j).Where(r => Benzer((string)r["MALZEME"], k[0]) && Benzer((string)r["MALZEMEACK"], k[1])
+                        && Benzer((string)r["MUSTERIKODU"], k[2]) && Benzer((string)r["MUSTERIADI"], k[3]) && Benzer((string)r["MUSTERIKODU"], k[4]) && Benzer((string)r["MUSTERIADI"], k[5]))
+                    .Select(r => Satir(r, "SERINO", "RSMSJ", "MALZEME", "MALZEMEACK", "MUSTERIKODU", "MUSTERIADI")));
+            }),
+
+            ["GETFINISHWORK"] = IsEylemi((s, j, a) =>
+            {
+                if ((string)j["DURUM"] != "BAŞLANDI") return Mesaj("İş kapatılamadı: iş başlatılmamış.");
+                j["_detay"] = a[3];
+                j["_cozum"] = a[4];
+                j["_urunler"] = new JArray(Paket(a[5]).Elements().Select(e => new JObject(e.Elements().Select(x => new JProperty(x.Name.LocalName, x.Value)))));
+                j["_fotolar"] = new JArray(a[6] == "yok" ? new string[0] : a[6].Split('@'));
+                j["DURUM"] = "BİTTİ";
+                j["_bitis"] = DateTime.Today.ToString("dd.MM.yyyy", Tr);
+                return Mesaj("İş kapatıldı: " + a[1] + " " + a[2]);
+            }),
+
+            ["GETFORM"] = IsEylemi((s, j, a) =>
+            {
+                string[] adlar = a.Length - 3 == FormAlanlari.Length ? FormAlanlari : MasrafFormAlanlari;
+                JObject form = j["_form"] as JObject ?? new JObject();
+                for (int i = 0; i < adlar.Length && i + 3 < a.Length; i++)
+                    if (a[i + 3] != "") form[adlar[i]] = a[i + 3];
+                j["_form"] = form;
+                return Mesaj("", "BASE64", Convert.ToBase64String(ServisFormu(j)));
+            }),
+
+            ["GETCLOSEWORKS"] = (s, kul, a) =>
+            {
+                DateTime bas = Tarih(a[2]), bit = Tarih(a[3]);
+                return Tablo(s.Isler.Where(j => (string)j["TEKNISYEN"] == a[1] && (string)j["DURUM"] == "BİTTİ" && Tarih((string)j["_bitis"]) >= bas && Tarih((string)j["_bitis"]) <= bit)
+                    .OrderByDescending(j => Tarih((string)j["_bitis"]))
+                    .Select(j => new JObject { ["ARIZATIPI"] = j["ARIZATIPI"], ["ARIZANO"] = j["ARIZANO"], ["MUSTERI"] = j["MUSTERI"], ["CIHAZ"] = j["CIHAZ"],
+                        ["ACIKLAMA"] = j["ACIKLAMA"], ["BITISTARIHI"] = j["_bitis"], ["EGITIMFORMU"] = j["_egitim"] != null ? "VAR" : "YOK" }));
+            },
+
+            ["GETFORMEGITIMKONTROL"] = IsEylemi((s, j, a) => Mesaj("", "BASE64", j["_egitim"] == null ? "" : Convert.ToBase64String(EgitimFormu(j)))),
+
+            ["SETEGITIMFORM"] = IsEylemi((s, j, a) =>
+            {
+                j["_egitim"] = new JObject { ["egitilen"] = a[3], ["ad"] = a[4], ["unvan"] = a[5], ["konu"] = a[6], ["egitmen"] = a[7], ["egitmenImza"] = a[8], ["katilimciImza"] = a[9] };
+                return Mesaj("Eğitim formu kaydedildi.");
+            }),
+
+            ["GETFORMEGITIMSIL"] = IsEylemi((s, j, a) =>
+            {
+                if (j["_egitim"] == null) return Mesaj("Silinecek eğitim formu bulunamadı.");
+                j.Remove("_egitim");
+                return Mesaj("Eğitim formu silindi.");
+            }),
+
+            ["SETUPDATEWORKS"] = IsEylemi((s, j, a) =>
+            {
+                if ((string)j["DURUM"] != "BİTTİ") return Mesaj("Yalnızca bitmiş işler düzenlemeye açılabilir.");
+                j["DURUM"] = "BAŞLANDI";
+                j.Remove("_bitis");
+                return Mesaj("Servis kaydı düzenlemeye açıldı.");
+            }),
+
+            ["SENDMAIL"] = IsEylemi((s, j, a) =>
+            {
+                MailMessage posta;
+                try { posta = new MailMessage("servis@erp.example", a[3]); }
+                catch (FormatException) { return Mesaj("Geçersiz e-posta adresi: " + a[3]); }
+                using (posta)
+                {
+                    posta.Subject = "Servis Formu " + a[1] + " " + a[2];
+                    posta.Body = j["MUSTERI"] + " için yapılan servisin formu ektedir.";
+                    posta.Attachments.Add(new Attachment(new MemoryStream(ServisFormu(j)), a[1] + "_" + a[2] + ".pdf", "application/pdf"));
+                    Directory.CreateDirectory(s.GidenKutusu);
+                    new SmtpClient { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = s.GidenKutusu }.Send(posta);
+                }
+                return Mesaj("Servis formu " + a[3] + " adresine gönderildi.");
+            }),
+
             ["GETNEWWORK"] = (s, kul, a) =>
             {
                 JObject satir = new JObject { ["RSMSJ"] = "" };
@@ -151,6 +241,67 @@ namespace CaniasErp
                 return Mesaj("Masraf formu kaydedildi: " + no);
             },
         };
+
+        private static readonly string[] FormAlanlari = { "Montaj/Servis Yeri", "Firma Görevlisi", "Firma Görevlisi Ünvanı", "Firma Görevlisi İmzası", "Kurum Görevlisi",
+            "Kurum Görevlisi Ünvanı", "Kurum Görevlisi İmzası", "Kurum Yetkilisi", "Kurum Yetkilisi Ünvanı", "Kurum Yetkilisi İmzası", "Ekran" };
+        private static readonly string[] MasrafFormAlanlari = { "Montaj/Servis Yeri", "Firma Görevlisi", "Firma Görevlisi İmzası", "Kurum Görevlisi",
+            "Kurum Görevlisi İmzası", "Kurum Yetkilisi", "Kurum Yetkilisi İmzası", "Ekran" };
+
+        /// <summary>The serials at the job's customer, with the customer's name.</summary>
+        private IEnumerable<JObject> Seriler(JObject j) => Veri["seriler"].Cast<JObject>().Where(r => (string)r["MUSTERIKODU"] == (string)j["MUSTERIKODU"])
+            .Select(r => new JObject(r) { ["RSMSJ"] = "", ["MUSTERIADI"] = j["MUSTERI"] });
+
+        private static byte[] Jpeg(string base64)
+        {
+            try { return Convert.FromBase64String(base64); }
+            catch (FormatException) { return null; }
+        }
+
+        private static List<KeyValuePair<string, string>> IsBilgisi(JObject j) => new List<KeyValuePair<string, string>>
+        {
+            new KeyValuePair<string, string>("Servis No", j["ARIZATIPI"] + " " + j["ARIZANO"]),
+            new KeyValuePair<string, string>("Müşteri", (string)j["MUSTERI"]),
+            new KeyValuePair<string, string>("Adres", (string)j["ADRES"]),
+            new KeyValuePair<string, string>("Cihaz", (string)j["CIHAZ"]),
+            new KeyValuePair<string, string>("Açıklama", (string)j["ACIKLAMA"]),
+            new KeyValuePair<string, string>("Teknisyen", (string)j["TEKNISYEN"]),
+            new KeyValuePair<string, string>("Açılış / Bitiş", j["ACILISTARIHI"] + " / " + j["_bitis"]),
+        };
+
+        /// <summary>The service form of a job: its record, products, the form fields given so far, signatures and photos.</summary>
+        private static byte[] ServisFormu(JObject j)
+        {
+            List<KeyValuePair<string, string>> satirlar = IsBilgisi(j);
+            satirlar.Add(new KeyValuePair<string, string>("Servis Detayı", (string)j["_detay"] ?? ""));
+            satirlar.Add(new KeyValuePair<string, string>("Çözüm", (string)j["_cozum"] ?? ""));
+            foreach (JObject u in (j["_urunler"] ?? new JArray()).Cast<JObject>())
+                satirlar.Add(new KeyValuePair<string, string>("Ürün", string.Join(" / ", new[] { "SeriNumarasi", "MalzemeAck", "ServisTipiAciklama", "SorunKaynagiAciklama",
+                    "SorunDetayAciklama", "CozumDetayAciklama", "Aciklama" }.Select(k => (string)u[k]))));
+            List<KeyValuePair<string, byte[]>> resimler = new List<KeyValuePair<string, byte[]>>();
+            foreach (JProperty p in ((j["_form"] as JObject) ?? new JObject()).Properties())
+                if (p.Name.EndsWith("İmzası")) resimler.Add(new KeyValuePair<string, byte[]>(p.Name, Jpeg((string)p.Value)));
+                else satirlar.Add(new KeyValuePair<string, string>(p.Name, (string)p.Value));
+            int n = 0;
+            foreach (string foto in (j["_fotolar"] ?? new JArray()).Select(f => (string)f).Take(4))
+                resimler.Add(new KeyValuePair<string, byte[]>("Fotoğraf " + ++n, Jpeg(foto)));
+            return PdfForm.Olustur("SERVİS FORMU", satirlar, resimler.Where(r => r.Value != null));
+        }
+
+        private static byte[] EgitimFormu(JObject j)
+        {
+            JObject e = (JObject)j["_egitim"];
+            List<KeyValuePair<string, string>> satirlar = IsBilgisi(j);
+            satirlar.Add(new KeyValuePair<string, string>("Eğitim Verilen", (string)e["egitilen"]));
+            satirlar.Add(new KeyValuePair<string, string>("Katılımcı", e["ad"] + " - " + e["unvan"]));
+            satirlar.Add(new KeyValuePair<string, string>("Eğitim Konusu", (string)e["konu"]));
+            satirlar.Add(new KeyValuePair<string, string>("Eğitimi Veren", (string)e["egitmen"]));
+            List<KeyValuePair<string, byte[]>> resimler = new List<KeyValuePair<string, byte[]>>
+            {
+                new KeyValuePair<string, byte[]>("Eğitimi Veren İmzası", Jpeg((string)e["egitmenImza"] ?? "")),
+                new KeyValuePair<string, byte[]>("Katılımcı İmzası", Jpeg((string)e["katilimciImza"] ?? "")),
+            };
+            return PdfForm.Olustur("EĞİTİM FORMU", satirlar, resimler.Where(r => r.Value != null && r.Value.Length > 0));
+        }
 
         private IEnumerable<JObject> Masraflar => Veri["masraflar"].Cast<JObject>();
 
