@@ -76,5 +76,16 @@ namespace ZaltaLix.Tests
             Assert.Equal("Masraf formu kaydedildi: MSR-0004", Ui.Mesajlar[1]);
             Assert.Equal(new[] { "MSR-0004", "200,00" }, new[] { 1, 3 }.Select(i => liste.Items[0].SubItems[i].Text));
         }
+
+        [Fact]
+        public void MasrafFormundanIstenenFormPdfiAcilir()
+        {
+            Ui.Erp();
+            Masraflar(out MasrafForm form);
+            string pdf = Ui.YeniPdf(() => form.GetForm("SRV", "2024-0090", "Yoğun Bakım", "Ali Yılmaz", "", "Kemal Aksoy", "", "", "", "MASRAF"));
+            Assert.Contains("SRV 2024-0090", pdf);
+            Assert.Contains("Montaj/Servis Yeri: Yoğun Bakım", pdf);
+            Assert.Contains("Kurum Görevlisi: Kemal Aksoy", pdf);
+        }
     }
 }
