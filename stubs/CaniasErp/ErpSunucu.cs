@@ -19,7 +19,8 @@ namespace CaniasErp
     {
         private const string Ns = "http://webservice.ias.com";
         private readonly HttpListener dinleyici = new HttpListener();
-        private readonly Dictionary<string, string> oturumlar = new Dictionary<string, string>();
+        // session id -> (security key, user)
+        private readonly Dictionary<string, (string anahtar, string kullanici)> oturumlar = new Dictionary<string, (string, string)>();
         private readonly object kilit = new object();
         public JObject Veri;
         public string GidenKutusu;
@@ -88,22 +89,17 @@ namespace CaniasErp
                     if (kullanici == null)
                         return Alanlar("SessionId", "", "ErrorMessage", "Kullanıcı adı veya şifre hatalı", "Success", "false", "SecurityKey", "");
                     string oturum = Guid.NewGuid().ToString("N"), anahtar = Guid.NewGuid().ToString("N");
-                    oturumlar[oturum + anahtar] = (string)kullanici["kullanici"];
-                    oturumlar[oturum] = anahtar;
+                    oturumlar[oturum] = (anahtar, (string)kullanici["kullanici"]);
                     return Alanlar("SessionId", oturum, "ErrorMessage", "", "Success", "true", "SecurityKey", anahtar);
                 case "logout":
-                    if (oturumlar.TryGetValue(arg("SessionId"), out string k0))
-                    {
-                        oturumlar.Remove(arg("SessionId") + k0);
-                        oturumlar.Remove(arg("SessionId"));
-                    }
+                    oturumlar.Remove(arg("SessionId"));
                     return "true";
                 case "listServices":
                     return "<item>" + SecurityElement.Escape((string)Veri["servisId"]) + "</item>";
                 case "callService":
-                    if (!oturumlar.TryGetValue(arg("SessionId") + arg("SecurityKey"), out string kul) || arg("ServiceId") != (string)Veri["servisId"])
+                    if (!oturumlar.TryGetValue(arg("SessionId"), out var o) || o.anahtar != arg("SecurityKey") || arg("ServiceId") != (string)Veri["servisId"])
                         return Alanlar("SYSStatus", "1", "SYSStatusError", "Oturum geçersiz");
-                    return "<Response>" + Alanlar("Value", Eylem(kul, arg("Parameters")), "Comressed", "false") + "</Response>" + Alanlar("SYSStatus", "0", "RequestId", "0");
+                    return "<Response>" + Alanlar("Value", Eylem(o.kullanici, arg("Parameters")), "Comressed", "false") + "</Response>" + Alanlar("SYSStatus", "0", "RequestId", "0");
             }
             throw new InvalidOperationException("Bilinmeyen işlem: " + ad);
         }
