@@ -197,8 +197,8 @@ namespace ZaltaLix
             }
             finally
             {
-                // Runs on every path, including a failed validation return, so the form always
-                // closes and the parent list reloads even when nothing was saved.
+                // Runs after every send, saved or not (a refused row returns before the try), so the
+                // form closes and MasrafForm's list reloads even when nothing was saved.
                 loading.Hide();
                 this.Close();
                 MasrafForm.Instance.MasrafForm_Load(sender, EventArgs.Empty);
