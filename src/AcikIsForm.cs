@@ -112,12 +112,15 @@ namespace ZaltaLix
                     loading.Hide();
                     // The loading form is hidden before the modal box, so it does not stay on top
                     // of the message. The second Hide after this branch has no further effect.
+                    // Jobs listed before (the last one was just finished) are no longer open.
+                    ListOpenWorks.Items.Clear();
                     CustomMessageBox.Show("Açık İş Bulunamadı", "");
                 }
                 loading.Hide();
             }
             catch (Exception ex)
             {
+                loading.Hide();
                 CustomMessageBox.Show(ex.Message, "");
             }
         }
@@ -129,9 +132,9 @@ namespace ZaltaLix
         {
             if (ListOpenWorks.SelectedItems.Count > 0)
             {
+                LoadingForm loadingform = new LoadingForm();
                 try
                 {
-                    LoadingForm loadingform = new LoadingForm();
                     loadingform.Show();
                     // ScBreakdownType and ScBreakdownNum come from the last selection event, not
                     // from the selected item at click time.
@@ -156,11 +159,21 @@ namespace ZaltaLix
                         // buttons on the next selection.
                         AcikIsForm_Load(sender, e);
                     }
+                    else
+                    {
+                        loadingform.Hide();
+                        CustomMessageBox.Show("İş Başlatılamadı!", "");
+                    }
                     loadingform.Hide();
                 }
                 catch (Exception ex)
                 {
+                    loadingform.Hide();
                     CustomMessageBox.Show("Bir hata oluştu: " + ex.Message, "");
+                }
+                finally
+                {
+                    loadingform.Dispose();
                 }
             }
             else
@@ -276,9 +289,9 @@ namespace ZaltaLix
         {
             if (ListOpenWorks.SelectedItems.Count > 0)
             {
+                LoadingForm loadingform = new LoadingForm();
                 try
                 {
-                    LoadingForm loadingform = new LoadingForm();
                     loadingform.Show();
                     // This follows the same request and reply pattern as BaslaBtn_Click, using the
                     // GETOUTWORK action.
@@ -298,11 +311,21 @@ namespace ZaltaLix
                         }
                         AcikIsForm_Load(this, EventArgs.Empty);
                     }
+                    else
+                    {
+                        loadingform.Hide();
+                        CustomMessageBox.Show("Yola Çıkış Kaydedilemedi!", "");
+                    }
                     loadingform.Hide();
                 }
                 catch (Exception ex)
                 {
+                    loadingform.Hide();
                     CustomMessageBox.Show("Bir hata oluştu: " + ex.Message, "");
+                }
+                finally
+                {
+                    loadingform.Dispose();
                 }
             }
             else

@@ -51,11 +51,13 @@ namespace ZaltaLix
         }
         /// <summary>
         /// Clears the panel before adding, so only one page shows at a time. The old page is
-        /// removed from the panel, not disposed, and is not shown again. TopLevel must be false
-        /// before Add, since a top-level form cannot be placed inside another control.
+        /// disposed, since it is not shown again. TopLevel must be false before Add, since a
+        /// top-level form cannot be placed inside another control.
         /// </summary>
         private void OpenChildForm(Form childForm)
         {
+            while (panel2.Controls.Count > 0)
+                panel2.Controls[0].Dispose();
             panel2.Controls.Clear();
             childForm.TopLevel = false;
             childForm.FormBorderStyle = FormBorderStyle.None;

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Security;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -350,7 +351,9 @@ namespace ZaltaLix
                 // remains open.
                 foreach (var process in processes.Where(process => process.ProcessName == "ETCTabTip" || process.ProcessName == "TabTip"))
                 {
-                    process.Kill(); // EÄer aĂ§Äąksa, kapat
+                    try { process.Kill(); } // EÄer aĂ§Äąksa, kapat
+                    catch (InvalidOperationException) { } // already exited
+                    catch (System.ComponentModel.Win32Exception) { } // not ours to end
                 }
 
                 try
@@ -562,6 +565,7 @@ namespace ZaltaLix
                 // Ä°mzayÄą PictureBox'a gĂśnderiyoruz
                 selectedPictureBox.Image = imzaFormu.ImzaResmi;
             }
+            imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
         }
 
         private void KurumGorevliImza_Click(object sender, EventArgs e)
@@ -574,6 +578,7 @@ namespace ZaltaLix
                 // Ä°mzayÄą PictureBox'a gĂśnderiyoruz
                 selectedPictureBox.Image = imzaFormu.ImzaResmi;
             }
+            imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
         }
 
         private void KurumYetkiliImza_Click(object sender, EventArgs e)
@@ -586,6 +591,7 @@ namespace ZaltaLix
                 // Ä°mzayÄą PictureBox'a gĂśnderiyoruz
                 selectedPictureBox.Image = imzaFormu.ImzaResmi;
             }
+            imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
         }
 
         private void BtnFirmaGorevliSil_Click(object sender, EventArgs e)
@@ -627,6 +633,9 @@ namespace ZaltaLix
                 tablo = tablo.Replace("   ", "");
                 tablo = tablo.Replace("<", "$");
                 tablo = tablo.Replace(">", "%");
+                // The request itself is XML, so the table's own escapes ("&amp;") are escaped once
+                // more, like the typed texts below, and reach the receiver as they were written.
+                tablo = SecurityElement.Escape(tablo);
 
                 string foto = GetPictures();
                 string FirmaGorevli = FirmaGorevliImzaKaydet();
@@ -645,9 +654,9 @@ namespace ZaltaLix
 
                 // The ERP call is one '#'-separated string in a fixed order: company, type,
                 // number, detail, solution, product table, photos. Any '#' typed into the text
-                // boxes shifts every field after it.
+                // boxes shifts every field after it; '<' and '&' are escaped for the XML.
                 string sendaction = "<PARAMETERS><PARAM>GETFINISHWORK@" + canias.SCompany + "#" + ScBreakdownType + "#" 
-                    + ScBreakdownNum + "#" + DetayliTxt.Text + "#" + CozumTxt.Text + "#" + tablo + "#" + foto + "</PARAM></PARAMETERS>";
+                    + ScBreakdownNum + "#" + SecurityElement.Escape(DetayliTxt.Text) + "#" + SecurityElement.Escape(CozumTxt.Text) + "#" + tablo + "#" + foto + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 await Task.Delay(3000);
                 // "HATA", "Liste bulunmadı." and the empty string are sentinel replies meaning

@@ -1,5 +1,6 @@
 using Newtonsoft.Json.Linq;
 using System;
+using System.Security;
 using System.Data;
 using System.IO;
 using System.Diagnostics;
@@ -91,8 +92,8 @@ namespace ZaltaLix
                 loading.TopMost = true;
                 loading.Show();
                 string sendaction = "<PARAMETERS><PARAM>" +
-                    "GETFORM@" + canias.SCompany + "#" + bdtype + "#" + bdnum + "#" + montajyeri + "#" + firmagorevli + "#" + firmagorevliunvan + "#" + firmagorevliimza
-                    + "#" + kurumgorevli + "#" + kurumgorevliunvan + "#" + kurumgorevliimza + "#" + kurumyetkili + "#" + kurumyetkiliunvan + "#" + kurumyetkiliimza + "#" + ekran + "</PARAM></PARAMETERS>";
+                    "GETFORM@" + canias.SCompany + "#" + bdtype + "#" + bdnum + "#" + SecurityElement.Escape(montajyeri) + "#" + SecurityElement.Escape(firmagorevli) + "#" + SecurityElement.Escape(firmagorevliunvan) + "#" + firmagorevliimza
+                    + "#" + SecurityElement.Escape(kurumgorevli) + "#" + SecurityElement.Escape(kurumgorevliunvan) + "#" + kurumgorevliimza + "#" + SecurityElement.Escape(kurumyetkili) + "#" + SecurityElement.Escape(kurumyetkiliunvan) + "#" + kurumyetkiliimza + "#" + ekran + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 // These two literal replies from the server mean failure or an empty result, and
                 // they are not XML. Anything else is parsed as a data set.
@@ -428,13 +429,13 @@ namespace ZaltaLix
         {
             if (ListCloseWorks.SelectedItems.Count > 0)
             {
+                LoadingForm loadingForm = new LoadingForm();
                 try
                 {
                     var result = CustomMessageBox1.Show("Seçili Servis Kaydını Düzenlemek İstediğinize Emin Misiniz?", "");
 
                     if (result == DialogResult.Yes)
                     {
-                        LoadingForm loadingForm = new LoadingForm();
                         loadingForm.Show();
 
                         string sendaction = "<PARAMETERS><PARAM>" +
@@ -459,15 +460,24 @@ namespace ZaltaLix
                             // back to the default and any range the user typed is lost.
                             BitmisIsForm_Load(sender,e);
                         }
+                        else
+                        {
+                            loadingForm.Hide();
+                            BitmisIsForm.CustomMessageBox.Show("Servis Kaydı Düzenlemeye Açılamadı!", "");
+                        }
 
-                        // If the request throws, this line is skipped and the catch does not hide
-                        // this window.
+                        // If the request throws, this line is skipped; the catch hides this window.
                         loadingForm.Hide();
                     }
                 }
                 catch (Exception ex)
                 {
+                    loadingForm.Hide();
                     BitmisIsForm.CustomMessageBox.Show("Bir hata oluştu: " + ex.Message,"");
+                }
+                finally
+                {
+                    loadingForm.Dispose();
                 }
             }
             else

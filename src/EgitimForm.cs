@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -62,6 +63,7 @@ namespace ZaltaLix
             ObraTra.ImzaForm imzaFormu = new ObraTra.ImzaForm();
             if (imzaFormu.ShowDialog() == DialogResult.OK)
                 ((PictureBox)sender).Image = imzaFormu.ImzaResmi;
+            imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
         }
 
         private static string Base64(PictureBox imza)
@@ -86,8 +88,8 @@ namespace ZaltaLix
             {
                 loading.TopMost = true;
                 loading.Show();
-                string sendaction = "<PARAMETERS><PARAM>SETEGITIMFORM@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "#" + EgitilenTxt.Text + "#" + AdTxt.Text
-                    + "#" + UnvanTxt.Text + "#" + KonuTxt.Text + "#" + sckullanici.Replace('.', ' ').ToUpper() + "#" + Base64(EgitmenImza) + "#" + Base64(KatilimciImza) + "</PARAM></PARAMETERS>";
+                string sendaction = "<PARAMETERS><PARAM>SETEGITIMFORM@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "#" + SecurityElement.Escape(EgitilenTxt.Text) + "#" + SecurityElement.Escape(AdTxt.Text)
+                    + "#" + SecurityElement.Escape(UnvanTxt.Text) + "#" + SecurityElement.Escape(KonuTxt.Text) + "#" + sckullanici.Replace('.', ' ').ToUpper() + "#" + Base64(EgitmenImza) + "#" + Base64(KatilimciImza) + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 loading.Hide();
                 if (call == "HATA" || call == "Liste bulunmadı.")

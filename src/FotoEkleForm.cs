@@ -100,8 +100,11 @@ namespace ZaltaLix
                 else
                 {
                     // The frame is cloned because the camera reuses its own bitmap after the
-                    // handler returns; the clone is what the picture box keeps.
+                    // handler returns; the clone is what the picture box keeps, and the clone it
+                    // kept before is released.
+                    Image oncekiKare = pictureBoxKamera.Image;
                     pictureBoxKamera.Image = (Bitmap)eventArgs.Frame.Clone();
+                    oncekiKare?.Dispose();
                 }
             }
         }
@@ -131,6 +134,8 @@ namespace ZaltaLix
             else
             {
                 CustomMessageBox.Show("Fotoğraf çekilemedi! Lütfen tekrar deneyin.", "Hata");
+                // The preview runs again (after a photo was taken), so the next press takes a new one.
+                isCapturing = videoSource != null && videoSource.IsRunning;
             }
         }
 
@@ -159,10 +164,12 @@ namespace ZaltaLix
                 Directory.CreateDirectory(breakdownFolderPath);
             }
 
-            // The number is the count of existing .jpg files plus one, so three saved photos give
-            // _4; if a lower-numbered file was deleted, the new name can match an existing file
-            // and the copy with overwrite true replaces it.
+            // The number starts at the count of existing .jpg files plus one, so three saved
+            // photos give _4; if a lower-numbered file was deleted, that name is taken and the
+            // next free number is used, so no photo is overwritten.
             int fileCount = Directory.GetFiles(breakdownFolderPath, "*.jpg").Length + 1;
+            while (File.Exists(Path.Combine(breakdownFolderPath, $"{ScBreakdownType + ScBreakdownNum}_{fileCount}.jpg")))
+                fileCount++;
             string destinationPath = Path.Combine(breakdownFolderPath, $"{ScBreakdownType + ScBreakdownNum}_{fileCount}.jpg");
 
             File.Copy(capturedImagePath, destinationPath, true);
@@ -183,6 +190,8 @@ namespace ZaltaLix
         {
             if (videoSource != null && videoSource.IsRunning)
             {
+                // Frames that still arrive must not reach the picture box of the closed form.
+                videoSource.NewFrame -= Video_NewFrame;
                 videoSource.SignalToStop();
                 await Task.Delay(500); // Kameranın düzgün kapanması için bekleme
             }

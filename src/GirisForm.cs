@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Drawing;
 using System.Windows.Forms;
 using ObraTra;
@@ -60,7 +61,7 @@ namespace ZaltaLix
             }
             loading.TopMost = true;
             loading.Show();
-            string sendaction = "<PARAMETERS><PARAM>GETLOGIN@" + canias.SCompany + "#" + kullanici + "</PARAM></PARAMETERS>";
+            string sendaction = "<PARAMETERS><PARAM>GETLOGIN@" + canias.SCompany + "#" + SecurityElement.Escape(kullanici) + "</PARAM></PARAMETERS>";
             string call = await canias.CaniasAction(kullanici, sifre, sendaction);
             loading.Hide();
             if (call == "HATA")

@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -77,7 +78,7 @@ namespace ZaltaLix
                 // Fields are joined with '#' after the '@' action name, so a value containing '#'
                 // or '@' would shift the fields the receiver sees. The same applies to the other
                 // requests built in this class.
-                string sendaction = $"<PARAMETERS><PARAM>GETFORM@{canias.SCompany}#{bdtype}#{bdnum}#{montajyeri}#{firmagorevli}#{firmagorevliimza}#{kurumgorevli}#{kurumgorevliimza}#{kurumyetkili}#{kurumyetkiliimza}#{ekran}</PARAM></PARAMETERS>";
+                string sendaction = $"<PARAMETERS><PARAM>GETFORM@{canias.SCompany}#{bdtype}#{bdnum}#{SecurityElement.Escape(montajyeri)}#{SecurityElement.Escape(firmagorevli)}#{firmagorevliimza}#{SecurityElement.Escape(kurumgorevli)}#{kurumgorevliimza}#{SecurityElement.Escape(kurumyetkili)}#{kurumyetkiliimza}#{ekran}</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 // Two plain-text replies mark failure and are matched exactly; any other text is
                 // parsed as XML. A reply differing only in case or whitespace would reach ReadXml
@@ -116,7 +117,7 @@ namespace ZaltaLix
                                 FileName = tempFilePath,
                                 UseShellExecute = true
                             };
-                            System.Diagnostics.Process.Start(psi);
+                            System.Diagnostics.Process.Start(psi)?.Dispose();
                         }
                     }
                         
@@ -179,6 +180,12 @@ namespace ZaltaLix
         }
         private async void SilBtn_Click(object sender, EventArgs e)
         {
+            // Only the form selected now is deleted, not the last one selected before.
+            if (ListMasraf.SelectedItems.Count == 0)
+            {
+                CustomMessageBox.Show("Lütfen Listeden Bir Kayıt Seçiniz!", "");
+                return;
+            }
             // This sets the form's own DialogResult property. It is only used for the comparison
             // below.
             DialogResult = CustomMessageBox1.Show("Masraf Formunu Silmek İstediğinize Emin Misiniz?", "");
@@ -188,8 +195,7 @@ namespace ZaltaLix
                 {
                     loading.TopMost = true;
                     loading.Show();
-                    // formnum is null until a row has been selected, and it then interpolates as
-                    // an empty field.
+                    // formnum is the selected row's, set by the selection handler.
                     string sendaction = $"<PARAMETERS><PARAM>DELETEMASRAF@{canias.SCompany}#{formnum}</PARAM></PARAMETERS>";
                     string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                     if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
@@ -233,7 +239,7 @@ namespace ZaltaLix
                 ListViewItem selectedItem = ListMasraf.SelectedItems[0];
                 // The form number is taken from the second column of the selected row, so the
                 // master list must keep that column in second place. It stays set when the
-                // selection is later cleared, and deletion uses this last value.
+                // selection is later cleared, but deletion needs a row selected.
                 formnum = selectedItem.SubItems[1].Text;
             }
             if (ListMasraf.SelectedItems.Count > 0)

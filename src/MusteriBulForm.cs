@@ -2,6 +2,7 @@ using AForge.Video;
 using AForge.Video.DirectShow;
 using Newtonsoft.Json;
 using System;
+using System.Security;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
@@ -82,7 +83,7 @@ namespace ZaltaLix
                 // Both fields are always sent, even when one is empty; "%@%" separates the code
                 // from the description and the trailing "%@" closes the list, so the order and
                 // separators must match what GETCUSTOMER expects.
-                string parameter = MaliAlanTxt.Text + "%@%" + MaliAlanAckTxt.Text + "%@";
+                string parameter = SecurityElement.Escape(MaliAlanTxt.Text) + "%@%" + SecurityElement.Escape(MaliAlanAckTxt.Text) + "%@";
                 string sendaction = "<PARAMETERS><PARAM>GETCUSTOMER@" + canias.SCompany + "#" + parameter + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 if (call != "HATA" && call != "Liste bulunmadı.")
@@ -174,6 +175,10 @@ namespace ZaltaLix
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                loading.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -369,10 +374,12 @@ namespace ZaltaLix
                 // Önceki SolveTix.exe süreçlerini kapat
                 var processes = Process.GetProcesses();
                 // Both processes are ended before a new keyboard starts, so only one instance is
-                // left running; Kill can throw, and it sits outside the try block.
+                // left running; one that is already exiting, or not ours to end, is left as it is.
                 foreach (var process in processes.Where(process => process.ProcessName == "SolveTix" || process.ProcessName == "TabTip"))
                 {
-                    process.Kill();
+                    try { process.Kill(); }
+                    catch (InvalidOperationException) { } // already exited
+                    catch (System.ComponentModel.Win32Exception) { } // not ours to end
                 }
 
                 try

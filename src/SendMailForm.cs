@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -44,7 +45,7 @@ namespace ZaltaLix
                 CustomMessageBox.Show("Lütfen E-Posta Adresi Giriniz!", "");
                 return;
             }
-            string sendaction = "<PARAMETERS><PARAM>SENDMAIL@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "#" + EpostaTxt.Text.Trim() + "</PARAM></PARAMETERS>";
+            string sendaction = "<PARAMETERS><PARAM>SENDMAIL@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "#" + SecurityElement.Escape(EpostaTxt.Text.Trim()) + "</PARAM></PARAMETERS>";
             string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
             if (call == "HATA" || call == "Liste bulunmadı.")
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
@@ -112,9 +113,9 @@ namespace ZaltaLix
                 // "%AB%@%%@%%@%%@%%@%%@". The receiver splits on position, so the order must not
                 // change.
                 string Parametre =
-                    '%' + MalzemeTxt.Text + '%' + '@' + '%' + MalzemeAckTxt.Text + '%' + '@' +
-                    '%' + MusteriTxt.Text + '%' + '@' + '%' + MusteriAckTxt.Text + '%' + '@' +
-                    '%' + MaliAlanTxt.Text + '%' + '@' + '%' + MaliAlanAckTxt.Text + '%' + '@';
+                    '%' + SecurityElement.Escape(MalzemeTxt.Text) + '%' + '@' + '%' + SecurityElement.Escape(MalzemeAckTxt.Text) + '%' + '@' +
+                    '%' + SecurityElement.Escape(MusteriTxt.Text) + '%' + '@' + '%' + SecurityElement.Escape(MusteriAckTxt.Text) + '%' + '@' +
+                    '%' + SecurityElement.Escape(MaliAlanTxt.Text) + '%' + '@' + '%' + SecurityElement.Escape(MaliAlanAckTxt.Text) + '%' + '@';
 
                 // The PARAM text is "GETSERIALMATERIAL@" followed by company, breakdown type,
                 // breakdown number and the criteria string, separated by '#'.
@@ -511,7 +512,9 @@ namespace ZaltaLix
                 var processes = Process.GetProcesses();
                 foreach (var process in processes.Where(process => process.ProcessName == "ETCTabTip" || process.ProcessName == "TabTip"))
                 {
-                    process.Kill();
+                    try { process.Kill(); }
+                    catch (InvalidOperationException) { } // already exited
+                    catch (System.ComponentModel.Win32Exception) { } // not ours to end
                 }
 
                 // Ekran klavyesi başlat

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Security;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -160,6 +161,9 @@ namespace ZaltaLix
                 // for $ and % to keep it from being parsed as part of the request envelope; the
                 // receiving side must reverse this mapping.
                 tablo = tablo.Replace("<", "$").Replace(">", "%");
+                // The request itself is XML, so the table's own escapes ("&amp;") are escaped once
+                // more and reach the receiver as they were written.
+                tablo = SecurityElement.Escape(tablo);
                 string sendaction = "<PARAMETERS>" +
                     "<PARAM>SETMASRAF@" + canias.SCompany + "#" + tablo + "</PARAM>" +
                 $"</PARAMETERS>";
@@ -181,6 +185,8 @@ namespace ZaltaLix
                             CustomMessageBox.Show(row["RSMSJ"].ToString());
                         }
                     }
+                    this.Close();
+                    MasrafForm.Instance.MasrafForm_Load(sender, EventArgs.Empty);
                 }
                 else
                 {
@@ -197,11 +203,9 @@ namespace ZaltaLix
             }
             finally
             {
-                // Runs after every send, saved or not (a refused row returns before the try), so the
-                // form closes and MasrafForm's list reloads even when nothing was saved.
+                // Runs after every send. The form closes and MasrafForm's list reloads only once
+                // the ERP has answered the save; after a failure the rows stay for another try.
                 loading.Hide();
-                this.Close();
-                MasrafForm.Instance.MasrafForm_Load(sender, EventArgs.Empty);
             }
         }
         public class KeyboardHelper
@@ -213,7 +217,9 @@ namespace ZaltaLix
                 // Running keyboard instances are killed first so only one copy is started.
                 foreach (Process process in processes.Where(process => process.ProcessName == "ETCTabTip" || process.ProcessName == "TabTip"))
                 {
-                    process.Kill();
+                    try { process.Kill(); }
+                    catch (InvalidOperationException) { } // already exited
+                    catch (System.ComponentModel.Win32Exception) { } // not ours to end
                 }
                 try
                 {

@@ -2,6 +2,7 @@ using AForge.Video;
 using AForge.Video.DirectShow;
 using Newtonsoft.Json;
 using System;
+using System.Security;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -88,7 +89,6 @@ namespace ZaltaLix
             {
                 loading.Hide();
                 CustomMessageBox.Show("Hata" + hata.ToString());
-                throw;
             }
             finally
             {
@@ -115,7 +115,7 @@ namespace ZaltaLix
                 {
                     loading.Show();
                     loading.TopMost = true;
-                    string sendaction = "<PARAMETERS><PARAM>SETNEWWORK@" + canias.SCompany + "#" + breakdowntype + "#" + UzerineAlanTxt.Text + "#" + ServisAciklamasiTxt.Text + "#" + MaliAlanMusteriTxt.Text + "#" + contactnum + "#" + calldept + "#" + groupcode + "#" + ucrettipi + "</PARAM></PARAMETERS>";
+                    string sendaction = "<PARAMETERS><PARAM>SETNEWWORK@" + canias.SCompany + "#" + breakdowntype + "#" + SecurityElement.Escape(UzerineAlanTxt.Text) + "#" + SecurityElement.Escape(ServisAciklamasiTxt.Text) + "#" + SecurityElement.Escape(MaliAlanMusteriTxt.Text) + "#" + contactnum + "#" + calldept + "#" + groupcode + "#" + ucrettipi + "</PARAM></PARAMETERS>";
                     var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                     if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
                     {
@@ -162,7 +162,7 @@ namespace ZaltaLix
             {
                 loading.Show();
                 loading.TopMost = true;
-                string sendaction = "<PARAMETERS><PARAM>GETCUSTOMERRES@" + canias.SCompany + "#" + MaliAlanMusteriTxt.Text +  "</PARAM></PARAMETERS>";
+                string sendaction = "<PARAMETERS><PARAM>GETCUSTOMERRES@" + canias.SCompany + "#" + SecurityElement.Escape(MaliAlanMusteriTxt.Text) +  "</PARAM></PARAMETERS>";
                 var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
                 {
@@ -191,7 +191,6 @@ namespace ZaltaLix
             {
                 loading.Hide();
                 CustomMessageBox.Show("Hata" + hata.ToString());
-                throw;
             }
             finally
             {
@@ -275,7 +274,9 @@ namespace ZaltaLix
                 // Mevcut ekran klavyesi süreçlerini sonlandır
                 foreach (var process in Process.GetProcesses().Where(process => process.ProcessName == "ETCTabTip" || process.ProcessName == "TabTip"))
                 {
-                    process.Kill();
+                    try { process.Kill(); }
+                    catch (InvalidOperationException) { } // already exited
+                    catch (System.ComponentModel.Win32Exception) { } // not ours to end
                 }
 
                 try

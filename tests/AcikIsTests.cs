@@ -85,6 +85,40 @@ namespace ZaltaLix.Tests
         }
 
         [Fact]
+        public void ErpHatasiBildirilirBekleyinizKalmazBitenIsListedenKalkar()
+        {
+            CaniasErp.ErpSunucu erp = Ui.Erp();
+            ListView liste = AcikIsler(out AcikIsForm form);
+            Sec(liste, "2024-0102");
+            erp.Veri["isler"].First(j => (string)j["ARIZANO"] == "2024-0102").Remove();
+            Ui.Kontrol<Button>(form, "BaslaBtn").PerformClick();
+            Ui.Bekle(() => Ui.Mesajlar.Count == 1);
+            Sec(liste, "2024-0101");
+            erp.Veri["isler"].First(j => (string)j["ARIZANO"] == "2024-0101").Remove();
+            Ui.Kontrol<Button>(form, "YolaCikBtn").PerformClick();
+            Ui.Bekle(() => Ui.Mesajlar.Count == 2);
+            Assert.Equal(new[] { "İş Başlatılamadı!", "Yola Çıkış Kaydedilemedi!" }, Ui.Mesajlar);
+
+            erp.Veri["isler"].First(j => (string)j["ARIZANO"] == "2024-0103")["DURUM"] = "BİTTİ";
+            form.AcikIsLoad();
+            Ui.Bekle(() => Ui.Mesajlar.Count == 3);
+            Assert.Empty(liste.Items);
+
+            var eylem = CaniasErp.ErpSunucu.Eylemler["GETOPENWORKS"];
+            CaniasErp.ErpSunucu.Eylemler["GETOPENWORKS"] = (s, k, a) => "Sunucu meşgul";
+            try
+            {
+                form.AcikIsLoad();
+                Ui.Bekle(() => Ui.Mesajlar.Count == 4);
+            }
+            finally
+            {
+                CaniasErp.ErpSunucu.Eylemler["GETOPENWORKS"] = eylem;
+            }
+            Assert.DoesNotContain(Application.OpenForms.OfType<ObraTra.LoadingForm>(), f => f.Visible);
+        }
+
+        [Fact]
         public void EskiIslerMusterininOncekiKayitlariniListeler()
         {
             Ui.Erp();

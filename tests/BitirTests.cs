@@ -182,6 +182,20 @@ namespace ZaltaLix.Tests
             fotolar.Controls[0].Controls.OfType<Button>().First().PerformClick();
             Assert.False(File.Exists(dosya));
             Assert.Empty(fotolar.Controls);
+
+            // The preview releases each frame it replaces; a new photo takes a free number when a
+            // lower one was deleted and the count points at a photo that is still there.
+            File.Copy(Path.Combine(Application.StartupPath, "temp_kamera_fotografi.jpg"), Path.Combine(Fotolar, "ARZ2024-0103_2.jpg"));
+            Ui.Kontrol<Button>(form, "BtnFotoEkle").PerformClick();
+            foto = Ui.Form<FotoEkleForm>();
+            PictureBox kamera = Ui.Kontrol<PictureBox>(foto, "pictureBoxKamera");
+            Ui.Bekle(() => kamera.Image != null);
+            Image ilkKare = kamera.Image;
+            Ui.Bekle(() => kamera.Image != ilkKare);
+            Assert.Throws<ArgumentException>(() => ilkKare.Width);
+            Ui.Kontrol<Button>(foto, "BtnFotoCek").PerformClick();
+            Ui.Kontrol<Button>(foto, "BtnKaydet").PerformClick();
+            Assert.Equal(new[] { "ARZ2024-0103_2.jpg", "ARZ2024-0103_3.jpg" }, Directory.GetFiles(Fotolar).Select(Path.GetFileName).OrderBy(f => f));
         }
 
         [Fact]
@@ -192,20 +206,21 @@ namespace ZaltaLix.Tests
             Assert.Equal("Lütfen Tüm Alanları Doldurunuz!", Ui.Mesajlar[1]);
 
             Ui.Kontrol<RichTextBox>(form, "MontajYeriTxt").Text = "Yoğun Bakım";
-            Ui.Kontrol<RichTextBox>(form, "DetayliTxt").Text = "Alarm kartı arızalı";
-            Ui.Kontrol<RichTextBox>(form, "CozumTxt").Text = "Kart değişti";
+            Ui.Kontrol<RichTextBox>(form, "DetayliTxt").Text = "Alarm kartı arızalı <A3>";
+            Ui.Kontrol<RichTextBox>(form, "CozumTxt").Text = "Kart & kablo değişti";
             Ui.Kontrol<RichTextBox>(form, "KurumGorevliTxt").Text = "Kemal Aksoy";
             Ui.Kontrol<RichTextBox>(form, "KurumGorevliUnvanTxt").Text = "Biyomedikal Sorumlusu";
             Imzala(Ui.Kontrol<PictureBox>(form, "KurumGorevliImza"));
             string pdf = Ui.YeniPdf(() => Ui.Kontrol<Button>(form, "KaydetBtn").PerformClick());
             Assert.Contains("İş kapatıldı: ARZ 2024-0103", Ui.Mesajlar);
             Assert.Contains("SERVİS FORMU", pdf);
-            Assert.Contains("Kart değişti", pdf);
+            Assert.Contains("Kart & kablo değişti", pdf);
             Assert.Contains("Kurum Görevlisi: Kemal Aksoy", pdf);
             Assert.True(File.Exists(Path.Combine(Kayitlar, "ARZ_2024-0103.json")));
             Assert.True(File.Exists(Path.Combine(Kayitlar, "ARZ_2024-0103_kurumgorevliimza.jpeg")));
             Ui.Bekle(() => form.IsDisposed, 10000);
-            Assert.Equal("BİTTİ", (string)erp.Veri["isler"].First(j => (string)j["ARIZANO"] == "2024-0103")["DURUM"]);
+            JToken kapanan = erp.Veri["isler"].First(j => (string)j["ARIZANO"] == "2024-0103");
+            Assert.Equal(new[] { "BİTTİ", "Alarm kartı arızalı <A3>" }, new[] { (string)kapanan["DURUM"], (string)kapanan["_detay"] });
         }
     }
 }

@@ -61,6 +61,11 @@ namespace ZaltaLix.Tests
             Assert.Same(Ui.Kontrol<Panel>(ana, "panel2"), sayfa.Parent);
             Assert.Equal("Hoş Geldiniz, ali.yilmaz", sayfa.HosgeldinLbl.Text);
             Assert.Equal(new object[] { "Yeni iş atandı: 2024-0001" }, sayfa.BildirimList.Items.Cast<object>());
+
+            // Another page replaces this one, which is not shown again and is released.
+            ana.AcikIsBtn.PerformClick();
+            Assert.True(sayfa.IsDisposed);
+            Assert.Single(Ui.Kontrol<Panel>(ana, "panel2").Controls);
         }
     }
 }

@@ -31,9 +31,14 @@ namespace ZaltaLix.Tests
             Ui.Bekle(() => detay.Items.Count == 2);
             Assert.Equal("Ankara içi servis yakıtı", detay.Items[0].SubItems[4].Text);
 
-            Ui.Cevaplar.Enqueue(false);
+            liste.SelectedItems.Clear();
             Ui.Kontrol<Button>(form, "SilBtn").PerformClick();
             Ui.Bekle(() => Ui.Mesajlar.Count == 1);
+            Assert.Equal("Lütfen Listeden Bir Kayıt Seçiniz!", Ui.Mesajlar[0]);
+            liste.Items[0].Selected = true;
+            Ui.Cevaplar.Enqueue(false);
+            Ui.Kontrol<Button>(form, "SilBtn").PerformClick();
+            Ui.Bekle(() => Ui.Mesajlar.Count == 2);
             Assert.Equal(2, liste.Items.Count);
             Ui.Kontrol<Button>(form, "SilBtn").PerformClick();
             Ui.Bekle(() => liste.Items.Count == 1);
@@ -44,7 +49,7 @@ namespace ZaltaLix.Tests
         [Fact]
         public void YeniMasrafEksikSatirlaReddedilirTamKaydedilirVeListelenir()
         {
-            Ui.Erp();
+            CaniasErp.ErpSunucu erp = Ui.Erp();
             ListView liste = Masraflar(out MasrafForm form);
             Ui.Kontrol<Button>(form, "EkleBtn").PerformClick();
             YeniMasrafForm yeni = Ui.Form<YeniMasrafForm>();
@@ -71,10 +76,19 @@ namespace ZaltaLix.Tests
             Assert.False(yeni.IsDisposed);
 
             grid.Rows[1].Cells["Tutar"].Value = "49,50";
+            grid.Rows[1].Cells["Aciklama"].Value = "Bahşiş 2$";
+            Ui.Kontrol<Button>(yeni, "KaydetBtn").PerformClick();
+            Ui.Bekle(() => Ui.Mesajlar.Count == 2);
+            Assert.Equal("Kayıt Yapılamadı!", Ui.Mesajlar[1]);
+            Assert.False(yeni.IsDisposed);
+            Assert.Equal(2, grid.Rows.Count);
+
+            grid.Rows[1].Cells["Aciklama"].Value = "Yemek & içecek";
             Ui.Kontrol<Button>(yeni, "KaydetBtn").PerformClick();
             Ui.Bekle(() => liste.Items.Count == 3);
-            Assert.Equal("Masraf formu kaydedildi: MSR-0004", Ui.Mesajlar[1]);
+            Assert.Equal("Masraf formu kaydedildi: MSR-0004", Ui.Mesajlar[2]);
             Assert.Equal(new[] { "MSR-0004", "200,00" }, new[] { 1, 3 }.Select(i => liste.Items[0].SubItems[i].Text));
+            Assert.Equal("Yemek & içecek", (string)erp.Veri["masraflar"][0]["_satirlar"][1]["Aciklama"]);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace ZaltaLix.Tests
             Sec(form, "ServisTipiTxt", "ARZ");
             Sec(form, "UzerineAlanTxt", "ali.yilmaz");
             Sec(form, "ServisBolumuTxt", "TEK");
-            Ui.Kontrol<Control>(form, "ServisAciklamasiTxt").Text = "Röntgen cihazı çalışmıyor";
+            Ui.Kontrol<Control>(form, "ServisAciklamasiTxt").Text = "Röntgen <R2> & tüp çalışmıyor";
             Ui.Kontrol<Button>(form, "KaydetBtn").PerformClick();
             Ui.Bekle(() => Ui.Mesajlar.Count == 2);
             Assert.Equal("Lütfen Tüm Alanları Doldurunuz!", Ui.Mesajlar[1]);
@@ -51,7 +51,7 @@ namespace ZaltaLix.Tests
             Ui.Bekle(() => Ui.Form<AcikIsForm>() is AcikIsForm acik && Ui.Kontrol<ListView>(acik, "ListOpenWorks").Items.Count == 4);
             Assert.Equal("Servis kaydı oluşturuldu: ARZ " + System.DateTime.Today.Year + "-0105", Ui.Mesajlar[2]);
             ListViewItem yeni = Ui.Kontrol<ListView>(Ui.Form<AcikIsForm>(), "ListOpenWorks").Items[3];
-            Assert.Equal(new[] { "Murat Şahin", "ARZ", "Röntgen cihazı çalışmıyor", "İzmir Tıp Merkezi" },
+            Assert.Equal(new[] { "Murat Şahin", "ARZ", "Röntgen <R2> & tüp çalışmıyor", "İzmir Tıp Merkezi" },
                 new[] { 0, 6, 9, 11 }.Select(i => yeni.SubItems[i].Text));
         }
     }

@@ -178,6 +178,11 @@ namespace ObraTra
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                grafik?.Dispose();
+                imzaBitmap?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
@@ -115,12 +114,14 @@ namespace CaniasErp
         /// <summary>
         /// Runs the action of a request text <c>&lt;PARAMETERS&gt;&lt;PARAM&gt;ACTION@company#arg#arg...&lt;/PARAM&gt;&lt;/PARAMETERS&gt;</c>
         /// for the signed-in user and gives the reply text: an XML table, "Liste bulunmadı." or "HATA".
+        /// The request is XML, so a text in it is escaped ("&amp;lt;", "&amp;amp;") and a request that does not parse is "HATA".
         /// </summary>
         public string Eylem(string kullanici, string parametreler)
         {
-            Match m = Regex.Match(parametreler, "<PARAM>(.*)</PARAM>", RegexOptions.Singleline);
-            if (!m.Success) return "HATA";
-            string metin = m.Groups[1].Value;
+            string metin;
+            try { metin = XElement.Parse(parametreler).Element("PARAM")?.Value; }
+            catch (System.Xml.XmlException) { return "HATA"; }
+            if (metin == null) return "HATA";
             int at = metin.IndexOf('@');
             if (at < 0) return "HATA";
             string eylem = metin.Substring(0, at);
