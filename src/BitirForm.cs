@@ -389,21 +389,20 @@ namespace ZaltaLix
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 if (call != "HATA" && call != "Liste bulunmadı." && call != "")
                 {
-                    DataSet dsllck = new DataSet();
-                    XmlTextReader xmlllck = new XmlTextReader(new StringReader(call));
-                    dsllck.ReadXml(xmlllck);
+                    DataSet ds = new DataSet();
+                    XmlTextReader reader = new XmlTextReader(new StringReader(call));
+                    ds.ReadXml(reader);
 
-                    DataTable dt2llck = dsllck.Tables[0];
-                    System.Data.DataView viewllck = new DataView(dt2llck);
+                    DataTable dt = ds.Tables[0];
 
-                    foreach (DataRow rw99llck in dt2llck.Rows)
+                    foreach (DataRow row in dt.Rows)
                     {
                         // Only rows with a non-empty RSMSJ produce a message. One message is shown
                         // for each such row.
-                        if (!string.IsNullOrEmpty(rw99llck["RSMSJ"].ToString()))
+                        if (!string.IsNullOrEmpty(row["RSMSJ"].ToString()))
                         {
                             loading.Hide();
-                            CustomMessageBox.Show(rw99llck["RSMSJ"].ToString(), "");
+                            CustomMessageBox.Show(row["RSMSJ"].ToString(), "");
                         }
                     }
 
@@ -664,20 +663,19 @@ namespace ZaltaLix
                 // exist.
                 if (call != "HATA" && call != "Liste bulunmadı." && call != "")
                 {
-                    DataSet dsllck = new DataSet();
-                    XmlTextReader xmlllck = new XmlTextReader(new StringReader(call));
-                    dsllck.ReadXml(xmlllck);
+                    DataSet ds = new DataSet();
+                    XmlTextReader reader = new XmlTextReader(new StringReader(call));
+                    ds.ReadXml(reader);
 
-                    DataTable dt2llck = dsllck.Tables[0];
-                    System.Data.DataView viewllck = new DataView(dt2llck);
+                    DataTable dt = ds.Tables[0];
 
-                    foreach (DataRow rw99llck in dt2llck.Rows)
+                    foreach (DataRow row in dt.Rows)
                     {
-                        if (!string.IsNullOrEmpty(rw99llck["RSMSJ"].ToString()))
+                        if (!string.IsNullOrEmpty(row["RSMSJ"].ToString()))
                         {
                             loading.Hide();
 
-                            CustomMessageBox.Show(rw99llck["RSMSJ"].ToString(), "");
+                            CustomMessageBox.Show(row["RSMSJ"].ToString(), "");
                             DialogResult result = CustomMessageBox1.Show("Form Almak İstiyor Musunuz?", "Form");
 
                             if (result == DialogResult.Yes)

@@ -174,7 +174,6 @@ namespace ZaltaLix
                     DataSet ds = new DataSet();
                     ds.ReadXml(new XmlTextReader(new StringReader(call)));
                     DataTable dt = ds.Tables[0];
-                    DataView dataView = new DataView(dt);
                     foreach (DataRow row in dt.Rows)
                     {
                         // Each non-empty RSMSJ message from the reply is shown to the user in
