@@ -97,12 +97,12 @@ namespace ZaltaLix
                 // The call returns plain text for its two known failure replies and XML for
                 // success. Any other non-XML reply makes ReadXml throw, and the catch below
                 // reports it.
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet ds = new DataSet();
                     // XmlResolver is null, so the reply cannot pull in external entities or DTDs
                     // while it is being parsed.
-                    ds.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { XmlResolver = null });
+                    ds.ReadXml(new XmlTextReader(new StringReader(call)) { XmlResolver = null });
                     DataTable dt = ds.Tables[0];
                     DataView dv = new DataView(dt);
                     ListView(ListOpenWorks, dv);
@@ -140,10 +140,10 @@ namespace ZaltaLix
                     // from the selected item at click time.
                     string sendaction = "<PARAMETERS><PARAM>GETSTARTWORK@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "</PARAM></PARAMETERS>";
                     var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                     {
                         DataSet ds = new DataSet();
-                        ds.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { XmlResolver = null });
+                        ds.ReadXml(new XmlTextReader(new StringReader(call)) { XmlResolver = null });
                         DataTable dt = ds.Tables[0];
                         foreach (DataRow dr in dt.Rows)
                         {
@@ -212,8 +212,8 @@ namespace ZaltaLix
                     ListViewItem item = ListOpenWorks.SelectedItems[0];
                     // The keys are read again from the selected item, so the finish form gets the
                     // selected job even if the stored values are stale.
-                    ScBreakdownType = item.SubItems[6].Text.ToString();
-                    ScBreakdownNum = item.SubItems[7].Text.ToString();
+                    ScBreakdownType = item.SubItems[6].Text;
+                    ScBreakdownNum = item.SubItems[7].Text;
                     BitirForm bitirform = new BitirForm(sckullanici, scsifre, ScBreakdownType, ScBreakdownNum);
                     // The contact name shown in txtIsim is prefilled as the person on site.
                     bitirform.FirmaGorevliTxt.Text = txtIsim.Text;
@@ -263,19 +263,19 @@ namespace ZaltaLix
                 // Status open with column 19 different from the fixed text allows only Start. Open
                 // with column 19 equal to it allows only Set Out. Started allows only Finish. Any
                 // other status leaves the buttons as the previous selection set them.
-                if (selectedItem.SubItems[5].Text.ToString() == "AÇIK" && selectedItem.SubItems[19].Text != "01.01.1975 00:00:00")
+                if (selectedItem.SubItems[5].Text == "AÇIK" && selectedItem.SubItems[19].Text != "01.01.1975 00:00:00")
                 {
                     YolaCikBtn.Enabled = false;
                     BaslaBtn.Enabled = true;
                     BitirBtn.Enabled = false;
                 }
-                else if (selectedItem.SubItems[5].Text.ToString() == "AÇIK" && selectedItem.SubItems[19].Text == "01.01.1975 00:00:00")
+                else if (selectedItem.SubItems[5].Text == "AÇIK" && selectedItem.SubItems[19].Text == "01.01.1975 00:00:00")
                 {
                     YolaCikBtn.Enabled = true;
                     BaslaBtn.Enabled = false;
                     BitirBtn.Enabled = false;
                 }
-                else if (selectedItem.SubItems[5].Text.ToString() == "BAŞLANDI")
+                else if (selectedItem.SubItems[5].Text == "BAŞLANDI")
                 {
                     BaslaBtn.Enabled = false;
                     YolaCikBtn.Enabled = false;
@@ -297,10 +297,10 @@ namespace ZaltaLix
                     // GETOUTWORK action.
                     string sendaction = "<PARAMETERS><PARAM>GETOUTWORK@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "</PARAM></PARAMETERS>";
                     var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                     {
                         DataSet ds = new DataSet();
-                        ds.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { XmlResolver = null });
+                        ds.ReadXml(new XmlTextReader(new StringReader(call)) { XmlResolver = null });
                         DataTable dt = ds.Tables[0];
                         foreach (DataRow dr in dt.Rows)
                         {

@@ -385,7 +385,7 @@ namespace ZaltaLix
                 loading.TopMost = true;
                 loading.Show();
                 LoadPhotos();
-                string sendaction = "<PARAMETERS><PARAM>GETLISTWORKS@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "" + "</PARAM></PARAMETERS>";
+                string sendaction = "<PARAMETERS><PARAM>GETLISTWORKS@" + canias.SCompany + "#" + ScBreakdownType + "#" + ScBreakdownNum + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 if (call != "HATA" && call != "Liste bulunmadı." && call != "")
                 {
@@ -687,7 +687,7 @@ namespace ZaltaLix
                                     new BitmisIsForm(sckullanici, scsifre);
                                 }
 
-                                BitmisIsForm.Instance.GetForm(ScBreakdownType, ScBreakdownNum, MontajYeriTxt.Text.ToString(), FirmaGorevliTxt.Text.ToString(), FirmaGorevliUnvanTxt.Text.ToString(), FirmaGorevli, KurumGorevliTxt.Text.ToString(), KurumGorevliUnvanTxt.Text.ToString(), KurumGorevli, KurumYetkiliTxt.Text.ToString(), KurumYetkiliUnvanTxt.Text.ToString(), KurumYetkili, "BİTİR");
+                                BitmisIsForm.Instance.GetForm(ScBreakdownType, ScBreakdownNum, MontajYeriTxt.Text, FirmaGorevliTxt.Text, FirmaGorevliUnvanTxt.Text, FirmaGorevli, KurumGorevliTxt.Text, KurumGorevliUnvanTxt.Text, KurumGorevli, KurumYetkiliTxt.Text, KurumYetkiliUnvanTxt.Text, KurumYetkili, "BİTİR");
                                 await Task.Delay(5000);
                             }
                         }
@@ -915,7 +915,7 @@ namespace ZaltaLix
                 }
                 // Index 12 is the Aciklama column, the thirteenth in the designer order. A
                 // selected row with fewer than 13 sub-items throws here.
-                UrunEkle.AciklamaTxt.Text = AnaUrunList.SelectedItems[0].SubItems[12].Text.ToString();
+                UrunEkle.AciklamaTxt.Text = AnaUrunList.SelectedItems[0].SubItems[12].Text;
                 loading.Hide();
                 UrunEkle.Show();
 

@@ -97,12 +97,12 @@ namespace ZaltaLix
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 // These two literal replies from the server mean failure or an empty result, and
                 // they are not XML. Anything else is parsed as a data set.
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet responses = new DataSet();
                     // With DTD processing prohibited, a reply that carries a DTD throws instead of
                     // being parsed, and the catch below shows the message.
-                    responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
+                    responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call)) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
 
                     // Only the first table is used; it must have RSMSJ and BASE64 columns, or the
                     // column lookup throws.
@@ -216,10 +216,10 @@ namespace ZaltaLix
                     string sendaction = "<PARAMETERS><PARAM>" +
                         "GETFORMEGITIMKONTROL@" + canias.SCompany + "#" + breakdowntype + "#" + breakdownnum + "</PARAM></PARAMETERS>";
                     string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                     {
                         DataSet responses = new DataSet();
-                        responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
+                        responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call)) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
 
                         DataTable dt = responses.Tables[0];
 
@@ -290,10 +290,10 @@ namespace ZaltaLix
                 string sendaction = "<PARAMETERS><PARAM>" +
                     "GETCLOSEWORKS@" + canias.SCompany + "#" + sckullanici +"#" + BasTar.Text + "#" + BitTar.Text + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet responses = new DataSet();
-                    responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
+                    responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call)) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
 
                     DataTable dt = responses.Tables[0];
                     DataView dataView = new DataView(dt);
@@ -335,10 +335,10 @@ namespace ZaltaLix
                     string sendaction = "<PARAMETERS><PARAM>" +
                         "GETFORMEGITIMSIL@" + canias.SCompany + "#" + breakdowntype + "#" + breakdownnum + "</PARAM></PARAMETERS>";
                     string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                     {
                         DataSet responses = new DataSet();
-                        responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
+                        responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call)) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
 
                         DataTable dt = responses.Tables[0];
 
@@ -392,10 +392,10 @@ namespace ZaltaLix
                 string sendaction = "<PARAMETERS><PARAM>" +
                     "GETCLOSEWORKS@" + canias.SCompany + "#" + sckullanici + "#" + BasTar.Text + "#" + BitTar.Text + "</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet responses = new DataSet();
-                    responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
+                    responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call)) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
 
                     DataTable dt = responses.Tables[0];
                     DataView dataView = new DataView(dt);
@@ -441,10 +441,10 @@ namespace ZaltaLix
                         string sendaction = "<PARAMETERS><PARAM>" +
                             "SETUPDATEWORKS@" + canias.SCompany + "#" + breakdowntype + "#" + breakdownnum +"</PARAM></PARAMETERS>";
                         string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                        if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                        if (call != "HATA" && call != "Liste bulunmadı.")
                         {
                             DataSet responses = new DataSet();
-                            responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
+                            responses.ReadXml(new System.Xml.XmlTextReader(new StringReader(call)) { DtdProcessing = System.Xml.DtdProcessing.Prohibit });
 
                             DataTable dt = responses.Tables[0];
 

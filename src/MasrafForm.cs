@@ -83,13 +83,13 @@ namespace ZaltaLix
                 // Two plain-text replies mark failure and are matched exactly; any other text is
                 // parsed as XML. A reply differing only in case or whitespace would reach ReadXml
                 // and end in the catch.
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet dataSet = new DataSet();
                     // DtdProcessing.Prohibit makes ReadXml throw on any reply carrying a DOCTYPE,
                     // so such a reply lands in the catch and shows its message. Only Tables[0] is
                     // read; a reply that yields no table throws here.
-                    dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                    dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                     DataTable dataTable = dataSet.Tables[0];
                     foreach (DataRow row in dataTable.Rows)
                     {
@@ -150,10 +150,10 @@ namespace ZaltaLix
                 loading.Show();
                 string sendaction = $"<PARAMETERS><PARAM>GETMASRAFLIST@{canias.SCompany}#{sckullanici}</PARAM></PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet dataSet = new DataSet();
-                    dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                    dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                     DataTable dataTable = dataSet.Tables[0]; 
                     
                     DataView dataView = new DataView(dataTable);
@@ -198,10 +198,10 @@ namespace ZaltaLix
                     // formnum is the selected row's, set by the selection handler.
                     string sendaction = $"<PARAMETERS><PARAM>DELETEMASRAF@{canias.SCompany}#{formnum}</PARAM></PARAMETERS>";
                     string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                     {
                         DataSet dataSet = new DataSet();
-                        dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                        dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                         DataTable dataTable = dataSet.Tables[0];
                         
                         DataView dataView = new DataView(dataTable);
@@ -250,10 +250,10 @@ namespace ZaltaLix
                     loading.Show();                
                     string sendaction = $"<PARAMETERS><PARAM>GETMASRAFDETAY@{canias.SCompany}#{formnum}</PARAM></PARAMETERS>";
                     string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                         {   
                             DataSet dataSet = new DataSet();
-                            dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                            dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                             DataTable dataTable = dataSet.Tables[0];
                             
                             DataView dataView = new DataView(dataTable);

@@ -64,14 +64,14 @@ namespace ZaltaLix
                 loading.Show();
                 string sendaction = "<PARAMETERS>" +
                     "<PARAM>GETMASRAF@" + canias.SCompany + "</PARAM>" +
-                $"</PARAMETERS>";
+                "</PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 // "HATA" and "Liste bulunmadı." are reply strings treated as failure instead of
                 // XML; anything else is parsed as a DataSet.
-                if (call.ToString()!="HATA" && call.ToString()!= "Liste bulunmadı.")
+                if (call!="HATA" && call!= "Liste bulunmadı.")
                 {
                     DataSet ds = new DataSet();
-                    ds.ReadXml(new XmlTextReader(new StringReader(call.ToString())));
+                    ds.ReadXml(new XmlTextReader(new StringReader(call)));
                     DataTable dt = ds.Tables[0];
                     foreach (DataRow row in dt.Rows)
                     {
@@ -166,7 +166,7 @@ namespace ZaltaLix
                 tablo = SecurityElement.Escape(tablo);
                 string sendaction = "<PARAMETERS>" +
                     "<PARAM>SETMASRAF@" + canias.SCompany + "#" + tablo + "</PARAM>" +
-                $"</PARAMETERS>";
+                "</PARAMETERS>";
                 string call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
                 // An empty reply is also treated as failure here, since ReadXml cannot parse it.
                 if (call != "HATA" && call!= "Liste bulunmadı." && call!= "") 

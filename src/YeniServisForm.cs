@@ -45,12 +45,12 @@ namespace ZaltaLix
             {
                 loading.Show();
                 loading.TopMost = true;
-                string sendaction = "<PARAMETERS><PARAM>GETNEWWORK@" + canias.SCompany + "#" + "" + "</PARAM></PARAMETERS>";
+                string sendaction = "<PARAMETERS><PARAM>GETNEWWORK@" + canias.SCompany + "#" + "</PARAM></PARAMETERS>";
                 var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet dataSet = new DataSet();
-                    dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                    dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                     DataTable dataTable = dataSet.Tables[0];
                     foreach (DataRow row in dataTable.Rows)
                     {                       
@@ -117,10 +117,10 @@ namespace ZaltaLix
                     loading.TopMost = true;
                     string sendaction = "<PARAMETERS><PARAM>SETNEWWORK@" + canias.SCompany + "#" + breakdowntype + "#" + SecurityElement.Escape(UzerineAlanTxt.Text) + "#" + SecurityElement.Escape(ServisAciklamasiTxt.Text) + "#" + SecurityElement.Escape(MaliAlanMusteriTxt.Text) + "#" + contactnum + "#" + calldept + "#" + groupcode + "#" + ucrettipi + "</PARAM></PARAMETERS>";
                     var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                    if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                    if (call != "HATA" && call != "Liste bulunmadı.")
                     {
                         DataSet dataSet = new DataSet();
-                        dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                        dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                         DataTable dataTable = dataSet.Tables[0];
                         foreach (DataRow row in dataTable.Rows)
                         {
@@ -164,10 +164,10 @@ namespace ZaltaLix
                 loading.TopMost = true;
                 string sendaction = "<PARAMETERS><PARAM>GETCUSTOMERRES@" + canias.SCompany + "#" + SecurityElement.Escape(MaliAlanMusteriTxt.Text) +  "</PARAM></PARAMETERS>";
                 var call = await canias.CaniasAction(sckullanici, scsifre, sendaction);
-                if (call.ToString() != "HATA" && call.ToString() != "Liste bulunmadı.")
+                if (call != "HATA" && call != "Liste bulunmadı.")
                 {
                     DataSet dataSet = new DataSet();
-                    dataSet.ReadXml(new XmlTextReader(new StringReader(call.ToString())) { DtdProcessing = DtdProcessing.Prohibit });
+                    dataSet.ReadXml(new XmlTextReader(new StringReader(call)) { DtdProcessing = DtdProcessing.Prohibit });
                     DataTable dataTable = dataSet.Tables[0];
                     MusteriYetkiliTxt.Items.Clear();
                     foreach (DataRow row in dataTable.Rows)
