@@ -58,7 +58,7 @@ namespace ZaltaLix
             this.BtnSil = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.BtnFotoEkle = new System.Windows.Forms.Button();
-            this.YolaCikBtn = new System.Windows.Forms.Button();
+            this.CikisBtn = new System.Windows.Forms.Button();
             this.KaydetBtn = new System.Windows.Forms.Button();
             this.Aciklama = new System.Windows.Forms.ColumnHeader();
             ((System.ComponentModel.ISupportInitialize)(this.FirmaGorevliImza)).BeginInit();
@@ -476,19 +476,19 @@ namespace ZaltaLix
             this.BtnFotoEkle.UseVisualStyleBackColor = true;
             this.BtnFotoEkle.Click += new System.EventHandler(this.BtnFotoEkle_Click);
             // 
-            // YolaCikBtn
+            // CikisBtn
             // 
-            this.YolaCikBtn.Font = new System.Drawing.Font("Segoe UI", 20.25F, System.Drawing.FontStyle.Bold);
-            this.YolaCikBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.YolaCikBtn.ImageKey = "close-x-svgrepo-com.png";
-            this.YolaCikBtn.ImageList = this.ımageList1;
-            this.YolaCikBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.YolaCikBtn.Location = new System.Drawing.Point(1196, 12);
-            this.YolaCikBtn.Name = "YolaCikBtn";
-            this.YolaCikBtn.Size = new System.Drawing.Size(60, 61);
-            this.YolaCikBtn.TabIndex = 107;
-            this.YolaCikBtn.UseVisualStyleBackColor = true;
-            this.YolaCikBtn.Click += new System.EventHandler(this.YolaCikBtn_Click);
+            this.CikisBtn.Font = new System.Drawing.Font("Segoe UI", 20.25F, System.Drawing.FontStyle.Bold);
+            this.CikisBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.CikisBtn.ImageKey = "close-x-svgrepo-com.png";
+            this.CikisBtn.ImageList = this.ımageList1;
+            this.CikisBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.CikisBtn.Location = new System.Drawing.Point(1196, 12);
+            this.CikisBtn.Name = "CikisBtn";
+            this.CikisBtn.Size = new System.Drawing.Size(60, 61);
+            this.CikisBtn.TabIndex = 107;
+            this.CikisBtn.UseVisualStyleBackColor = true;
+            this.CikisBtn.Click += new System.EventHandler(this.CikisBtn_Click);
             // 
             // KaydetBtn
             // 
@@ -542,7 +542,7 @@ namespace ZaltaLix
             this.Controls.Add(this.BtnSil);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.BtnFotoEkle);
-            this.Controls.Add(this.YolaCikBtn);
+            this.Controls.Add(this.CikisBtn);
             this.Controls.Add(this.KaydetBtn);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -599,7 +599,7 @@ namespace ZaltaLix
         private System.Windows.Forms.Button BtnSil;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button BtnFotoEkle;
-        private System.Windows.Forms.Button YolaCikBtn;
+        private System.Windows.Forms.Button CikisBtn;
         private System.Windows.Forms.Button KaydetBtn;
         private System.Windows.Forms.ColumnHeader Kunye;
         private System.Windows.Forms.ColumnHeader Aciklama;

@@ -227,8 +227,8 @@ namespace ZaltaLix
 
         private void BtnFotoEkle_Click(object sender, EventArgs e)
         {
-            FotoEkleForm formtestcek = new FotoEkleForm(sckullanici, scsifre, ScBreakdownType, ScBreakdownNum);
-            formtestcek.Show();
+            FotoEkleForm fotoeklefrm = new FotoEkleForm(sckullanici, scsifre, ScBreakdownType, ScBreakdownNum);
+            fotoeklefrm.Show();
         }
         private void FormuKaydet()
         {
@@ -1013,7 +1013,7 @@ namespace ZaltaLix
             }
         }
 
-        private void YolaCikBtn_Click(object sender, EventArgs e)
+        private void CikisBtn_Click(object sender, EventArgs e)
         {
             this.Close();
         }

@@ -26,7 +26,7 @@ namespace ZaltaLix
             this.EgitimFormBtn = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.EgitimciImzaBtn = new System.Windows.Forms.Button();
+            this.GuncelleBtn = new System.Windows.Forms.Button();
             this.BasTar = new System.Windows.Forms.DateTimePicker();
             this.BitTar = new System.Windows.Forms.DateTimePicker();
             this.EgitimFormSilBtn = new System.Windows.Forms.Button();
@@ -178,16 +178,16 @@ namespace ZaltaLix
             this.label2.Text = "-";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // EgitimciImzaBtn
+            // GuncelleBtn
             // 
-            this.EgitimciImzaBtn.Font = new System.Drawing.Font("Segoe UI", 14.25F, System.Drawing.FontStyle.Bold);
-            this.EgitimciImzaBtn.Location = new System.Drawing.Point(632, 37);
-            this.EgitimciImzaBtn.Name = "EgitimciImzaBtn";
-            this.EgitimciImzaBtn.Size = new System.Drawing.Size(101, 36);
-            this.EgitimciImzaBtn.TabIndex = 185;
-            this.EgitimciImzaBtn.Text = "Güncelle";
-            this.EgitimciImzaBtn.UseVisualStyleBackColor = true;
-            this.EgitimciImzaBtn.Click += new System.EventHandler(this.EgitimciImzaBtn_Click);
+            this.GuncelleBtn.Font = new System.Drawing.Font("Segoe UI", 14.25F, System.Drawing.FontStyle.Bold);
+            this.GuncelleBtn.Location = new System.Drawing.Point(632, 37);
+            this.GuncelleBtn.Name = "GuncelleBtn";
+            this.GuncelleBtn.Size = new System.Drawing.Size(101, 36);
+            this.GuncelleBtn.TabIndex = 185;
+            this.GuncelleBtn.Text = "Güncelle";
+            this.GuncelleBtn.UseVisualStyleBackColor = true;
+            this.GuncelleBtn.Click += new System.EventHandler(this.GuncelleBtn_Click);
             // 
             // BasTar
             // 
@@ -232,7 +232,7 @@ namespace ZaltaLix
             this.Controls.Add(this.EgitimFormSilBtn);
             this.Controls.Add(this.BitTar);
             this.Controls.Add(this.BasTar);
-            this.Controls.Add(this.EgitimciImzaBtn);
+            this.Controls.Add(this.GuncelleBtn);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EgitimFormBtn);
@@ -259,7 +259,7 @@ namespace ZaltaLix
         private System.Windows.Forms.Button EgitimFormBtn;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Button EgitimciImzaBtn;
+        private System.Windows.Forms.Button GuncelleBtn;
         private System.Windows.Forms.DateTimePicker BasTar;
         private System.Windows.Forms.DateTimePicker BitTar;
         private System.Windows.Forms.Button EgitimFormSilBtn;

@@ -281,7 +281,7 @@ namespace ZaltaLix
         /// Refreshes the list for the dates now in the pickers; it sends the same request as the
         /// load handler.
         /// </summary>
-        private async void EgitimciImzaBtn_Click(object sender, EventArgs e)
+        private async void GuncelleBtn_Click(object sender, EventArgs e)
         {
             try
             {

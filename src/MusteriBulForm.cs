@@ -157,7 +157,7 @@ namespace ZaltaLix
             }
 
         }
-        private void ListSerialBul_SelectedIndexChanged(object sender, EventArgs e)
+        private void ListMusteri_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (ListMusteri.SelectedItems.Count > 0)
             {
@@ -339,7 +339,7 @@ namespace ZaltaLix
             this.ListMusteri.TabIndex = 50;
             this.ListMusteri.UseCompatibleStateImageBehavior = false;
             this.ListMusteri.View = System.Windows.Forms.View.Details;
-            this.ListMusteri.SelectedIndexChanged += new System.EventHandler(this.ListSerialBul_SelectedIndexChanged);
+            this.ListMusteri.SelectedIndexChanged += new System.EventHandler(this.ListMusteri_SelectedIndexChanged);
             // 
             // MusteriBulForm
             // 

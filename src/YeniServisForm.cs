@@ -177,8 +177,8 @@ namespace ZaltaLix
                         {
                             CustomMessageBox.Show(row["RSMSJ"].ToString());
                         } 
-                        string tip = row["YETKILI"].ToString();
-                        MusteriYetkiliTxt.Items.Add(tip);
+                        string yetkili = row["YETKILI"].ToString();
+                        MusteriYetkiliTxt.Items.Add(yetkili);
                     }
                 }
                 else

@@ -33,11 +33,11 @@ namespace ZaltaLix.Tests
             BitmisIsForm form = BitmisIsler(out ListView liste);
             Assert.Equal(new[] { "2024-0090", "2024-0085" }, Numaralar(liste));
             Ui.Kontrol<DateTimePicker>(form, "BasTar").Value = DateTime.Today.AddDays(-25);
-            Ui.Kontrol<Button>(form, "EgitimciImzaBtn").PerformClick();
+            Ui.Kontrol<Button>(form, "GuncelleBtn").PerformClick();
             Ui.Bekle(() => liste.Items.Count == 1);
             Assert.Equal(new[] { "2024-0090" }, Numaralar(liste));
             Ui.Kontrol<DateTimePicker>(form, "BasTar").Value = DateTime.Today.AddDays(-5);
-            Ui.Kontrol<Button>(form, "EgitimciImzaBtn").PerformClick();
+            Ui.Kontrol<Button>(form, "GuncelleBtn").PerformClick();
             Ui.Bekle(() => Ui.Mesajlar.Count == 1);
             Assert.Equal("Bitmiş İş Bulunamadı", Ui.Mesajlar[0]);
         }
