@@ -90,9 +90,8 @@ namespace ZaltaLix
                     // currency "TL" and the fourth is today's date in dd.MM.yyyy.
                     GridMasraf.Rows.Add("", "", "", DateTime.Now.ToString("dd.MM.yyyy"), "", "", "TL", "", "" );
                     comboMasrafTipi.DataSource = masraftipi;
-                    // Column 7 is OdemeSekli in the designer order, so focus starts on the payment
-                    // method cell of the first row.
-                    GridMasraf.CurrentCell = GridMasraf.Rows[0].Cells[7];
+                    // Focus starts on the payment method cell of the first row.
+                    GridMasraf.CurrentCell = GridMasraf.Rows[0].Cells["OdemeSekli"];
                 }
                 else
                 {
