@@ -79,8 +79,8 @@ namespace ZaltaLix
         /// <summary>
         /// Asks the server for a form PDF and opens it. The request is one positional string
         /// separated by '#': company, job type, job number, then the nine signer fields, then the
-        /// screen name. Fields are never escaped, so a value containing '#' or '&lt;' changes the
-        /// field count or the XML. The method is async void, so callers cannot await it or catch
+        /// screen name. The typed fields are escaped for the XML, but a value containing '#' still
+        /// changes the field count. The method is async void, so callers cannot await it or catch
         /// errors raised after the first await; it handles its own errors.
         /// </summary>
         public async void GetForm(string bdtype, string bdnum, string montajyeri, string firmagorevli, string firmagorevliunvan, string firmagorevliimza

@@ -163,8 +163,8 @@ namespace ZaltaLix
             }
             finally
             {
-                // Runs on every path, including the early dialog path, so the loading form never
-                // stays on screen.
+                // Runs on every path after the loading form is shown, including an exception, so
+                // the loading form never stays on screen.
                 loading.Hide();
             }
 
