@@ -120,13 +120,13 @@ namespace ZaltaLix
         {
             using (var img = Image.FromFile(filePath))
             {
-                Bitmap thumb = new Bitmap(width, height); // Boyutu kĂĽĂ§ĂĽltĂĽyoruz
+                Bitmap thumb = new Bitmap(width, height); // Boyutu küçültüyoruz
                 using (Graphics g = Graphics.FromImage(thumb))
                 {
                     g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                    g.DrawImage(img, 0, 0, width, height); // Thumbnail oluĹtur
+                    g.DrawImage(img, 0, 0, width, height); // Thumbnail oluştur
                 }
                 return thumb;
             }
@@ -137,38 +137,38 @@ namespace ZaltaLix
             string initialPath = Application.StartupPath;
 
             string picturesFolder = Path.Combine(initialPath, "pictures");
-            string folderName = ScBreakdownType + ScBreakdownNum; // KlasĂ¶r adÄą
+            string folderName = ScBreakdownType + ScBreakdownNum; // Klasör adı
             string subFolderPath = Path.Combine(picturesFolder, folderName);
 
             if (!Directory.Exists(subFolderPath))
             {
-                Directory.CreateDirectory(subFolderPath); // EÄer klasĂ¶r yoksa oluĹtur
+                Directory.CreateDirectory(subFolderPath); // Eğer klasör yoksa oluştur
             }
 
-            // Ănce Ă¶nceki fotoÄraflarÄą temizle
+            // Önce önceki fotoğrafları temizle
             flowLayoutPanelPhotos.Controls.Clear();
 
             string[] photos = Directory.GetFiles(subFolderPath, "*.jpg");
 
             foreach (string photoPath in photos)
             {
-                // Her fotoÄraf iĂ§in bir panel oluĹtur
+                // Her fotoğraf için bir panel oluştur
                 Panel photoPanel = new Panel
                 {
-                    Width = 120, // Panel geniĹliÄi
-                    Height = 120, // Panel yĂźksekliÄi
+                    Width = 120, // Panel genişliği
+                    Height = 120, // Panel yüksekliği
                     Margin = new Padding(5),
-                    Tag = photoPath // Panelde fotoÄraf yolu tutulacak
+                    Tag = photoPath // Panelde fotoğraf yolu tutulacak
                 };
 
                 PictureBox photoBox = new PictureBox
                 {
                     SizeMode = PictureBoxSizeMode.Zoom,
-                    Width = 100, // Ä°Ă§indeki PictureBox geniĹliÄi
-                    Height = 100, // Ä°Ă§indeki PictureBox yĂźksekliÄi
-                    Top = 10, // Panelin iĂ§inde biraz boĹluk bÄąrak
+                    Width = 100, // İçindeki PictureBox genişliği
+                    Height = 100, // İçindeki PictureBox yüksekliği
+                    Top = 10, // Panelin içinde biraz boşluk bırak
                     Left = 10,
-                    Image = CreateThumbnail(photoPath, 100, 100) // DĂźzgĂźn boyutta thumbnail oluĹtur
+                    Image = CreateThumbnail(photoPath, 100, 100) // Düzgün boyutta thumbnail oluştur
                 };
 
                 Button deleteButton = new Button
@@ -193,25 +193,25 @@ namespace ZaltaLix
                     {
                         if (File.Exists(photoPath))
                         {
-                            File.Delete(photoPath); // FĂśrĂźlĂźkten fotoÄrafÄą siliyoruz
+                            File.Delete(photoPath); // Förülükten fotoğrafı siliyoruz
                         }
-                        flowLayoutPanelPhotos.Controls.Remove(photoPanel); // Panel iĂ§indeki fotoÄrafÄą siliyoruz
+                        flowLayoutPanelPhotos.Controls.Remove(photoPanel); // Panel içindeki fotoğrafı siliyoruz
                         // The panel is disposed after removal because removing a control alone
                         // does not release it or the thumbnail it holds.
-                        photoPanel.Dispose(); // Belleği temizlemek iĂ§in paneli dispose et
+                        photoPanel.Dispose(); // Belleği temizlemek için paneli dispose et
                     }
                 };
 
-                // Panelin iĂ§ine PictureBox ekle
+                // Panelin içine PictureBox ekle
                 photoPanel.Controls.Add(photoBox);
 
-                // Butonu panelin en Ăźstüne ekle, bĂśylece fotoÄraf buttona sÄąÄmaz
+                // Butonu panelin en üstüne ekle, böylece fotoğraf buttona sığmaz
                 photoPanel.Controls.Add(deleteButton);
                 // The 25-pixel button starts at x=90 and overlaps the picture, which spans x=10 to
                 // 110, so it has to be on top to stay clickable.
-                deleteButton.BringToFront(); // Butonu her zaman en Ăźste ĂŤkarÄąr
+                deleteButton.BringToFront(); // Butonu her zaman en üste çıkarır
 
-                // FlowLayoutPanel iĂ§ine paneli ekle
+                // FlowLayoutPanel içine paneli ekle
                 flowLayoutPanelPhotos.Controls.Add(photoPanel);
             }
         }
@@ -351,14 +351,14 @@ namespace ZaltaLix
                 // remains open.
                 foreach (var process in processes.Where(process => process.ProcessName == "ETCTabTip" || process.ProcessName == "TabTip"))
                 {
-                    try { process.Kill(); } // EÄer aĂ§Äąksa, kapat
+                    try { process.Kill(); } // Eğer açıksa, kapat
                     catch (InvalidOperationException) { } // already exited
                     catch (System.ComponentModel.Win32Exception) { } // not ours to end
                 }
 
                 try
                 {
-                    // Tablet klavyesi doÄrudan baĹlatÄąlÄąyor
+                    // Tablet klavyesi doğrudan başlatılıyor
                     ProcessStartInfo psi = new ProcessStartInfo
                     {
                         FileName = "ETCTabTip.exe",
@@ -457,7 +457,7 @@ namespace ZaltaLix
                     // text becomes the element name. Headers must therefore stay valid XML names
                     // with no spaces, and a row must not have more sub-items than there are
                     // columns.
-                    string columnName = AnaUrunList.Columns[i].Text; // BaĹlÄąÄÄ±n adÄąnÄą al
+                    string columnName = AnaUrunList.Columns[i].Text; // Başlığın adını al
                     itemXml.Add(new XElement(columnName, item.SubItems[i].Text));
                 }
                 xml.Add(itemXml);
@@ -469,7 +469,7 @@ namespace ZaltaLix
         {
             string initialPath = Application.StartupPath;
             string picturesFolder = Path.Combine(initialPath, "pictures");
-            string folderName = ScBreakdownType + ScBreakdownNum; // KlasĂ¶r adÄą
+            string folderName = ScBreakdownType + ScBreakdownNum; // Klasör adı
             string subFolderPath = Path.Combine(picturesFolder, folderName);
 
             if (Directory.Exists(subFolderPath))
@@ -478,17 +478,17 @@ namespace ZaltaLix
 
                 if (photos.Length > 0)
                 {
-                    // FotoÄraflarÄ± Base64 formatÄąna Ă§evir
+                    // Fotoğrafları Base64 formatına çevir
                     IEnumerable<string> photoList = photos.Select(path =>
                     {
-                        byte[] imageBytes = File.ReadAllBytes(path); // FotoÄrafÄą oku
-                        return Convert.ToBase64String(imageBytes); // Base64'e Ă§evir
+                        byte[] imageBytes = File.ReadAllBytes(path); // Fotoğrafı oku
+                        return Convert.ToBase64String(imageBytes); // Base64'e çevir
                     });
 
                     // '@' never appears in Base64 output, so it can separate the photos without
                     // ambiguity. When there are no photos the value is "yok" instead, and the
                     // receiver has to tell that case apart.
-                    return String.Join("@", photoList); // TĂźm fotoÄraflarÄą "@" ile birleĹtir
+                    return String.Join("@", photoList); // Tüm fotoğrafları "@" ile birleştir
                 }
                 else
                 {
@@ -507,8 +507,8 @@ namespace ZaltaLix
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    FirmaGorevliImza.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg); // Resmi JPEG formatÄąnda kaydediyoruz
-                    return Convert.ToBase64String(ms.ToArray()); // Resmi Base64 formatÄąna dĂśnĂźĹtĂźrĂźyoruz
+                    FirmaGorevliImza.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg); // Resmi JPEG formatında kaydediyoruz
+                    return Convert.ToBase64String(ms.ToArray()); // Resmi Base64 formatına dönüştürüyoruz
                 }
             }
             // An empty string stands for "no signature" in what GetForm receives.
@@ -520,8 +520,8 @@ namespace ZaltaLix
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    KurumGorevliImza.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg); // Resmi JPEG formatÄąnda kaydediyoruz
-                    return Convert.ToBase64String(ms.ToArray()); // Resmi Base64 formatÄąna dĂśnĂźĹtĂźrĂźyoruz
+                    KurumGorevliImza.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg); // Resmi JPEG formatında kaydediyoruz
+                    return Convert.ToBase64String(ms.ToArray()); // Resmi Base64 formatına dönüştürüyoruz
                 }
             }
             return "";
@@ -533,8 +533,8 @@ namespace ZaltaLix
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    KurumYetkiliImza.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg); // Resmi JPEG formatÄąnda kaydediyoruz
-                    return Convert.ToBase64String(ms.ToArray()); // Resmi Base64 formatÄąna dĂśnĂźĹtĂźrĂźyoruz
+                    KurumYetkiliImza.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg); // Resmi JPEG formatında kaydediyoruz
+                    return Convert.ToBase64String(ms.ToArray()); // Resmi Base64 formatına dönüştürüyoruz
                 }
             }
             return "";
@@ -556,12 +556,12 @@ namespace ZaltaLix
 
         private void FirmaGorevliImza_Click(object sender, EventArgs e)
         {
-            // Ä°mza formunu açÄąyoruz
-            selectedPictureBox = sender as PictureBox; // Hangi PictureBox'a tÄąklandÄąÄÄą alÄąyoruz
+            // İmza formunu açıyoruz
+            selectedPictureBox = sender as PictureBox; // Hangi PictureBox'a tıklandığı alıyoruz
             ObraTra.ImzaForm imzaFormu = new ObraTra.ImzaForm();
             if (imzaFormu.ShowDialog() == DialogResult.OK)
             {
-                // Ä°mzayÄą PictureBox'a gĂśnderiyoruz
+                // İmzayı PictureBox'a gönderiyoruz
                 selectedPictureBox.Image = imzaFormu.ImzaResmi;
             }
             imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
@@ -569,12 +569,12 @@ namespace ZaltaLix
 
         private void KurumGorevliImza_Click(object sender, EventArgs e)
         {
-            // Ä°mza formunu açÄąyoruz
-            selectedPictureBox = sender as PictureBox; // Hangi PictureBox'a tÄąklandÄąÄÄą alÄąyoruz
+            // İmza formunu açıyoruz
+            selectedPictureBox = sender as PictureBox; // Hangi PictureBox'a tıklandığı alıyoruz
             ObraTra.ImzaForm imzaFormu = new ObraTra.ImzaForm();
             if (imzaFormu.ShowDialog() == DialogResult.OK)
             {
-                // Ä°mzayÄą PictureBox'a gĂśnderiyoruz
+                // İmzayı PictureBox'a gönderiyoruz
                 selectedPictureBox.Image = imzaFormu.ImzaResmi;
             }
             imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
@@ -582,12 +582,12 @@ namespace ZaltaLix
 
         private void KurumYetkiliImza_Click(object sender, EventArgs e)
         {
-            // Ä°mza formunu açÄąyoruz
-            selectedPictureBox = sender as PictureBox; // Hangi PictureBox'a tÄąklandÄąÄÄą alÄąyoruz
+            // İmza formunu açıyoruz
+            selectedPictureBox = sender as PictureBox; // Hangi PictureBox'a tıklandığı alıyoruz
             ObraTra.ImzaForm imzaFormu = new ObraTra.ImzaForm();
             if (imzaFormu.ShowDialog() == DialogResult.OK)
             {
-                // Ä°mzayÄą PictureBox'a gĂśnderiyoruz
+                // İmzayı PictureBox'a gönderiyoruz
                 selectedPictureBox.Image = imzaFormu.ImzaResmi;
             }
             imzaFormu.Dispose(); // a dialog is not disposed on close; ImzaResmi is a copy
@@ -783,7 +783,7 @@ namespace ZaltaLix
                 this.ControlBox = false;
                 this.ClientSize = new Size(400, 200);
 
-                // Yeni mesaj kutusu iĂ§in label
+                // Yeni mesaj kutusu için label
                 Label label = new Label
                 {
                     Text = message,
@@ -821,11 +821,11 @@ namespace ZaltaLix
             }
 
             /// <summary>
-            /// Belirtilen mesajÄą gĂśstermek iĂ§in CustomMessageBox formunu modal olarak gĂśsterir.
+            /// Belirtilen mesajı göstermek için CustomMessageBox formunu modal olarak gösterir.
             /// </summary>
-            /// <param name="message">GĂśrĂźntĂźlenecek mesaj</param>
-            /// <param name="caption">MesajÄąn baĹlÄąÄÄą</param>
-            /// <returns>KullanÄącÄąnÄąn seĂ§imine gĂśre DialogResult dĂśner.</returns>
+            /// <param name="message">Görüntülenecek mesaj</param>
+            /// <param name="caption">Mesajın başlığı</param>
+            /// <returns>Kullanıcının seçimine göre DialogResult döner.</returns>
             public static DialogResult Show(string message, string caption = "")
             {
                 using (var form = new CustomMessageBox1(message, caption))
@@ -837,19 +837,19 @@ namespace ZaltaLix
 
         private void BtnSil_Click(object sender, EventArgs e)
         {
-            // SeĂ§ili Ăśğe varsa devam et
+            // Seçili öğe varsa devam et
             if (AnaUrunList.SelectedItems.Count > 0)
             {
-                // KullanÄącÄąya sorma
+                // Kullanıcıya sorma
                 DialogResult confirmResult = CustomMessageBox1.Show("Silmek İstediğinize Emin Misiniz?", "Silme Onayı");
 
-                // EÄer kullanÄącÄą "Evet" derse, Ăśğeleri sil
+                // Eğer kullanıcı "Evet" derse, öğeleri sil
                 if (confirmResult == DialogResult.Yes)
                 {
                     // MultiSelect is off in the designer, so at most one item is removed here.
                     foreach (ListViewItem item in AnaUrunList.SelectedItems)
                     {
-                        AnaUrunList.Items.Remove(item); // SeĂ§ili Ăśğeyi kaldÄąr
+                        AnaUrunList.Items.Remove(item); // Seçili öğeyi kaldır
                     }
                 }
             }
@@ -865,7 +865,7 @@ namespace ZaltaLix
             {
                 // A width of -2 sizes each column to the wider of its header and its content.
                 // Doing this in Shown means the rows loaded during Load are counted.
-                ch.Width = -2; // Sütun geniĹliÄini içerik ve baĹlığa göre ayarla
+                ch.Width = -2; // Sütun genişliğini içerik ve başlığa göre ayarla
             }
         }
 
@@ -888,30 +888,30 @@ namespace ZaltaLix
                 string seri = serino + " | " + malzemeaciklama;
                 if (UrunEkle.SeriNoTxt.Items.Contains(seri))
                 {
-                    UrunEkle.SeriNoTxt.SelectedItem = seri; // Ä°lgili Ăśğe seĂ§ildi olarak ayarlanÄąyor
+                    UrunEkle.SeriNoTxt.SelectedItem = seri; // İlgili öğe seçildi olarak ayarlanıyor
                 }
                 await Task.Delay(500);
 
                 if (UrunEkle.ServisTipiTxt.Items.Contains(servistipi))
                 {
-                    UrunEkle.ServisTipiTxt.SelectedItem = servistipi; // Ä°lgili Ăśğe seĂ§ildi olarak ayarlanÄąyor
+                    UrunEkle.ServisTipiTxt.SelectedItem = servistipi; // İlgili öğe seçildi olarak ayarlanıyor
                 }
                 if (UrunEkle.SorunKaynakTxt.Items.Contains(soruntipi))
                 {
-                    UrunEkle.SorunKaynakTxt.SelectedItem = soruntipi; // Ä°lgili Ăśğe seĂ§ildi olarak ayarlanÄąyor
+                    UrunEkle.SorunKaynakTxt.SelectedItem = soruntipi; // İlgili öğe seçildi olarak ayarlanıyor
                 }
 
                 await Task.Delay(500);
 
                 if (UrunEkle.SorunDetayTxt.Items.Contains(sorundetay))
                 {
-                    UrunEkle.SorunDetayTxt.SelectedItem = sorundetay; // Ä°lgili Ăśğe seĂ§ildi olarak ayarlanÄąyor
+                    UrunEkle.SorunDetayTxt.SelectedItem = sorundetay; // İlgili öğe seçildi olarak ayarlanıyor
                 }
                 await Task.Delay(500);
 
                 if (UrunEkle.CozumTipiTxt.Items.Contains(cozumtipi))
                 {
-                    UrunEkle.CozumTipiTxt.SelectedItem = cozumtipi; // Ä°lgili Ăśğe seĂ§ildi olarak ayarlanÄąyor
+                    UrunEkle.CozumTipiTxt.SelectedItem = cozumtipi; // İlgili öğe seçildi olarak ayarlanıyor
                 }
                 // Index 12 is the Aciklama column, the thirteenth in the designer order. A
                 // selected row with fewer than 13 sub-items throws here.
@@ -931,10 +931,10 @@ namespace ZaltaLix
 
             if (AnaUrunList.SelectedItems.Count > 0)
             {
-                // SeĂ§ili satÄąrÄąn bilgilerini alÄąyoruz
+                // Seçili satırın bilgilerini alıyoruz
                 var selectedItem = AnaUrunList.SelectedItems[0];
 
-                // SeĂ§ili satÄąrdaki sĂźtunlarÄąn deÄerlerini alÄąyoruz
+                // Seçili satırdaki sütunların değerlerini alıyoruz
                 serino = selectedItem.SubItems[0].Text;  // SeriNumarasi
                 // These fields are filled on selection and later matched against the combo box
                 // items in BtnDuzenle_Click. Each combined value is "code-description" built from
@@ -959,21 +959,21 @@ namespace ZaltaLix
             listView.Items.Clear();
             listView.Columns.Clear();
 
-            // DataView'den sĂźtunlarÄą al (Ă§ĂźnkĂź XML'den geliyor)
+            // DataView'den sütunları al (çünkü XML'den geliyor)
             foreach (DataColumn column in dataView.Table.Columns)
             {
-                listView.Columns.Add(column.ColumnName);  // XML'deki sĂźtun adlarÄąyla eĹleĹtirilir
+                listView.Columns.Add(column.ColumnName);  // XML'deki sütun adlarıyla eşleştirilir
             }
 
             // DataView'den verileri ListView'e ekle
             foreach (DataRowView row in dataView)
             {
                 DataRow dataRow = row.Row;
-                ListViewItem item = new ListViewItem(dataRow[0]?.ToString());  // Ä°lk sĂźtun (Ăśrn adÄą vb.)
-                                                                               // Ä°kinci ve diÄer sĂźtunlarÄą ekle
+                ListViewItem item = new ListViewItem(dataRow[0]?.ToString());  // İlk sütun (örn adı vb.)
+                                                                               // İkinci ve diğer sütunları ekle
                 for (int i = 1; i < dataView.Table.Columns.Count; i++)
                 {
-                    item.SubItems.Add(dataRow[i]?.ToString());  // Ä°lgili sĂźtunlarÄą ekle
+                    item.SubItems.Add(dataRow[i]?.ToString());  // İlgili sütunları ekle
                 }
                 if (dataRow[5].ToString() == "AÇIK")
                 {
@@ -995,7 +995,7 @@ namespace ZaltaLix
                 listView.Items.Add(item);
             }
 
-            // XML'deki tĂźm sĂźtun verilerini kontrol et
+            // XML'deki tüm sütun verilerini kontrol et
             foreach (ColumnHeader columnHeader in listView.Columns)
             {
                 // Columns with these names are hidden by setting their width to zero instead of
