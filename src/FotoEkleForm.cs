@@ -236,10 +236,9 @@ namespace ZaltaLix
             }
 
             /// <summary>
-            /// 'new' hides Form.Show; the using block disposes the dialog once ShowDialog returns
-            /// its result.
+            /// The using block disposes the dialog once ShowDialog returns its result.
             /// </summary>
-            public static new DialogResult Show(string message, string caption = "")
+            public static DialogResult Show(string message, string caption = "")
             {
                 using (CustomMessageBox msgBox = new CustomMessageBox(message, caption))
                 {
@@ -296,7 +295,7 @@ namespace ZaltaLix
                 this.AcceptButton = btnYes;
             }
 
-            public static new DialogResult Show(string message, string caption = "")
+            public static DialogResult Show(string message, string caption = "")
             {
                 using (CustomMessageBox1 msgBox = new CustomMessageBox1(message, caption))
                 {

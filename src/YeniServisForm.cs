@@ -339,7 +339,7 @@ namespace ZaltaLix
             }
 
             // Show method to easily call the custom message box
-            public static new DialogResult Show(string message, string caption = "")
+            public static DialogResult Show(string message, string caption = "")
             {
                 using (var customMessageBox = new CustomMessageBox(message, caption))
                 {
@@ -403,7 +403,7 @@ namespace ZaltaLix
             }
 
             // Show method to easily call the custom message box
-            public static new DialogResult Show(string message, string caption = "")
+            public static DialogResult Show(string message, string caption = "")
             {
                 using (var customMessageBox = new CustomMessageBox1(message, caption))
                 {
